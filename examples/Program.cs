@@ -9,6 +9,7 @@ namespace Examples
         static readonly Dictionary<string, Action> Parts = new Dictionary<string, Action>
         {
             ["nfe"] = NfeExample.Run,
+            ["sftp"] = SftpExample.Run,
         };
 
         static int Main(string[] args)

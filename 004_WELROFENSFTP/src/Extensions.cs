@@ -99,7 +99,7 @@ namespace WELROFEN.SFTP
             for (int r = 0; r < numRows; r++)
             {
                 for (int c = 0; c < numCols - 1; c++)
-                    rows[r][c] = rows[r][c].PadRight(spaces[r, c]) + '\t';
+                    rows[r][c] = rows[r][c].PadRight(rows[r][c].Length + spaces[r, c]) + '\t';
             }
 
             string result = "";

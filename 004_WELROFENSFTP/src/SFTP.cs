@@ -23,6 +23,13 @@ namespace WELROFEN.SFTP
         string DownloadFile(string hostAndPort, string userName, string password, string remoteFilePath, string localFilePath);
     }
 
+    // COM event interface: SFTP raises no events
+    [Guid("6C1F4E2A-8B57-4D0E-9F63-2A91C7D4B8E5")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ISFTPEvents
+    {
+    }
+
     // COM Class
     [Guid("51B699D2-9587-4E58-AB62-7A7E9B6F8023")] // Unique GUID for the class
     [ClassInterface(ClassInterfaceType.None)] // Prevents automatic generation of a class interface
