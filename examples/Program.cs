@@ -8,6 +8,7 @@ namespace Examples
     {
         static readonly Dictionary<string, Action> Parts = new Dictionary<string, Action>
         {
+            ["tll"] = TllExample.Run,
             ["nfe"] = NfeExample.Run,
             ["sftp"] = SftpExample.Run,
         };

@@ -8,6 +8,8 @@ using TreeksLicensingLibrary2.EasyIntegration;
 
 namespace WELROFEN.TLL
 {
+    using License = TreeksLicensingLibrary2.License;
+
     [Guid("0B6B8861-ADA0-49C2-A4B5-46FEAD85671A")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IActivation

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using WELROFEN.TLL;
+using Xunit;
+
+namespace Tests
+{
+    public class TllTests
+    {
+        static Activation NewActivation()
+        {
+            Activation a = null;
+            var boxes = Dialogs.CloseWhile(() => a = new Activation());
+            Assert.Single(boxes);
+            Assert.Contains("License Information:", boxes[0]);
+            Assert.Contains("Hardware ID activation refused", boxes[0]);
+            return a;
+        }
+
+        [Fact]
+        public void CreatingActivationEndsInTheRefusalMessage()
+        {
+            var a = NewActivation();
+            Assert.False(a.IsLicenseValid);
+            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){4}$", a.HWID);
+            Assert.Equal(WebRequestManager.API_URL, a.APIURL);
+        }
+
+        [Fact]
+        public void EveryActivationIsRefusedAndRecorded()
+        {
+            var a = NewActivation();
+            foreach (Func<string> activate in new Func<string>[] { () => a.ActivateSerial("AAAA-BBBB"), a.ActivateTrial, () => a.Register("license text") })
+            {
+                a.LastVerificationResult = "";
+                string result = activate();
+                Assert.Contains("refused", result);
+                Assert.Equal(result, a.LastVerificationResult);
+            }
+            Assert.False(a.IsLicenseValid);
+            Assert.Equal("Cancel", a.ShowRegistrationForm());
+        }
+
+        [Fact]
+        public void StartupValidationIsFalseOnceTheFormIsCancelled()
+        {
+            Assert.False(NewActivation().StartupLicenseValidation());
+        }
+
+        [Fact]
+        public void VerifyLicenseFileReportsTheMissingFile()
+        {
+            var result = (object[])NewActivation().VerifyLicenseFile();
+            Assert.Equal(false, result[0]);
+            Assert.Contains("excelerate.lic", (string)result[1]);
+        }
+
+        [Fact]
+        public void LicenseBackedPropertiesFailWithoutALicense()
+        {
+            var a = NewActivation();
+            Assert.Throws<NullReferenceException>(() => a.OwnerName);
+            Assert.Throws<NullReferenceException>(() => a.ExpirationDate);
+            Assert.Throws<NullReferenceException>(() => a.AllowedFeatures = new[] { "x" });
+        }
+
+        [Fact]
+        public void ProductLicenseIsNotValid()
+        {
+            var license = new WELROFEN.License.License { Product = "WELROFEN.PivotChart", DesignMode = true };
+            Assert.False(license.IsValid());
+            Assert.True(license.LicenseTested);
+            Assert.False(license.LicenseValidated);
+        }
+
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void WebRequestManagerTalksToALocalServer()
+        {
+            string prefix = "http://127.0.0.1:" + FreePort() + "/";
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(prefix);
+                listener.Start();
+                Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var ctx = listener.GetContext();
+                        byte[] body = Encoding.UTF8.GetBytes("query=" + ctx.Request.Url.Query);
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                Assert.Equal("query=?a=1", WebRequestManager.MakeRequest(prefix + "api", "a=1", "ERR:"));
+                string file = Path.GetTempFileName();
+                Assert.Equal("OK", WebRequestManager.DownloadFile(prefix + "file", file, "b=2"));
+                Assert.Equal("query=?b=2", File.ReadAllText(file));
+            }
+            string failed = WebRequestManager.MakeRequest("http://127.0.0.1:" + FreePort() + "/", "", "ERR:");
+            Assert.StartsWith("ERR:", failed);
+            Assert.True(failed.Length > 4);
+        }
+    }
+}
