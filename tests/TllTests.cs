@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using WELROFEN.TLL;
 using Xunit;
 
@@ -77,39 +74,17 @@ namespace Tests
             Assert.False(license.LicenseValidated);
         }
 
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         [Fact]
         public void WebRequestManagerTalksToALocalServer()
         {
-            string prefix = "http://127.0.0.1:" + FreePort() + "/";
-            using (var listener = new HttpListener())
+            using (var http = new LocalHttp(req => Encoding.UTF8.GetBytes("query=" + req.Url.Query)))
             {
-                listener.Prefixes.Add(prefix);
-                listener.Start();
-                Task.Run(() =>
-                {
-                    for (int i = 0; i < 2; i++)
-                    {
-                        var ctx = listener.GetContext();
-                        byte[] body = Encoding.UTF8.GetBytes("query=" + ctx.Request.Url.Query);
-                        ctx.Response.OutputStream.Write(body, 0, body.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                Assert.Equal("query=?a=1", WebRequestManager.MakeRequest(prefix + "api", "a=1", "ERR:"));
+                Assert.Equal("query=?a=1", WebRequestManager.MakeRequest(http.Url + "api", "a=1", "ERR:"));
                 string file = Path.GetTempFileName();
-                Assert.Equal("OK", WebRequestManager.DownloadFile(prefix + "file", file, "b=2"));
+                Assert.Equal("OK", WebRequestManager.DownloadFile(http.Url + "file", file, "b=2"));
                 Assert.Equal("query=?b=2", File.ReadAllText(file));
             }
-            string failed = WebRequestManager.MakeRequest("http://127.0.0.1:" + FreePort() + "/", "", "ERR:");
+            string failed = WebRequestManager.MakeRequest("http://127.0.0.1:" + LocalHttp.FreePort() + "/", "", "ERR:");
             Assert.StartsWith("ERR:", failed);
             Assert.True(failed.Length > 4);
         }
