@@ -10,6 +10,7 @@ namespace Examples
         {
             ["tll"] = TllExample.Run,
             ["nfe"] = NfeExample.Run,
+            ["ribbondx"] = RibbonDXExample.Run,
             ["zaldaren"] = ZaldarenExample.Run,
             ["sftp"] = SftpExample.Run,
         };

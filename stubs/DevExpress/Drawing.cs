@@ -1,0 +1,45 @@
+// Stand-in for DevExpress.Utils appearance and drawing (commercial, not served by any registry):
+// AppearanceObject holds a font; GraphicsCache draws for real on a System.Drawing.Graphics.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class AppearanceObject
+    {
+        public Font Font { get; set; } = Control.DefaultFont;
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    public class GraphicsCache : IDisposable
+    {
+        readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+
+        public Graphics Graphics { get; }
+
+        public Brush GetSolidBrush(Color color)
+        {
+            if (!brushes.TryGetValue(color, out SolidBrush brush))
+                brushes[color] = brush = new SolidBrush(color);
+            return brush;
+        }
+
+        public void FillRectangle(Brush brush, Rectangle rect) => Graphics.FillRectangle(brush, rect);
+
+        public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) => Graphics.MeasureString(text, font, maxWidth, format);
+
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => Graphics.DrawString(text, font, brush, bounds, format);
+
+        public void Dispose()
+        {
+            foreach (SolidBrush brush in brushes.Values) brush.Dispose();
+            brushes.Clear();
+        }
+    }
+}
