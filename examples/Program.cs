@@ -9,6 +9,7 @@ namespace Examples
         static readonly Dictionary<string, Action> Parts = new Dictionary<string, Action>
         {
             ["tll"] = TllExample.Run,
+            ["pivotchart"] = PivotChartExample.Run,
             ["nfe"] = NfeExample.Run,
             ["ribbondx"] = RibbonDXExample.Run,
             ["zaldaren"] = ZaldarenExample.Run,

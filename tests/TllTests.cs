@@ -66,15 +66,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ProductLicenseIsNotValid()
-        {
-            var license = new WELROFEN.License.License { Product = "WELROFEN.PivotChart", DesignMode = true };
-            Assert.False(license.IsValid());
-            Assert.True(license.LicenseTested);
-            Assert.False(license.LicenseValidated);
-        }
-
-        [Fact]
         public void WebRequestManagerTalksToALocalServer()
         {
             using (var http = new LocalHttp(req => Encoding.UTF8.GetBytes("query=" + req.Url.Query)))

@@ -26,7 +26,7 @@ namespace WELROFEN.PivotChart
         // * Control Methods   *
         // *********************
 
-        private void btnTBMoveLegend_Click(object sender, MouseEventArgs e)
+        private void btnTBMoveLegend_Click(object sender, EventArgs e)
         {
             // Equality with Keys.Shift holds only when Shift is the sole modifier, so Ctrl+Shift
             // or Alt+Shift counts as an unshifted click.
@@ -754,12 +754,12 @@ namespace WELROFEN.PivotChart
             if (argDialog == null || (argDialog != null && argDialog.FunctionArguments.Length == 0))
             {
                 SummaryTypeChanged(field.FieldName, summaryType, "");
-                Changed("SummaryType", field.FieldName, summaryType);
+                Changed("SummaryType", new string[] { field.FieldName, summaryType });
             }
             else
             {
                 SummaryTypeChanged(field.FieldName, summaryType, argDialog.FunctionArguments);
-                Changed("SummaryType", field.FieldName, summaryType, argDialog.FunctionArguments);
+                Changed("SummaryType", new object[] { field.FieldName, summaryType, argDialog.FunctionArguments });
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using WELROFEN.PivotChart.Properties;
+using WELROFEN.License;
 using System.Drawing;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -193,7 +194,6 @@ namespace WELROFEN.PivotChart
     /// <summary>
     /// A managed control than can help show pivot charts graphically on WinForms Apps and can easily be exposed to COM so that VB 6.0 or APL can use it
     /// </summary>
-    [ClassInterface (ClassInterfaceType.None), ComVisible (true), Guid("BB878B30-747E-4AD0-A32F-34EAFF669892"), ComSourceInterfaces(typeof(IPivotChartEvents))]
     public partial class PivotChart : System.Windows.Forms.UserControl, IPivotChart
     {
         #region Properties
@@ -204,10 +204,9 @@ namespace WELROFEN.PivotChart
         {
             get
             {
-                // This reads Titles[0], which is the main title, so it returns the same text as
-                // ChartTitle and never the subtitle at index 1.
-                if (chartControl1.Titles.Count > 0)
-                    return chartControl1.Titles[0].Text;
+                // The subtitle is the second title, after the main title at index 0.
+                if (chartControl1.Titles.Count > 1)
+                    return chartControl1.Titles[1].Text;
                 else
                     return "";
             }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Utils appearance and drawing (commercial, not served by any registry):
-// AppearanceObject holds a font; GraphicsCache draws for real on a System.Drawing.Graphics.
+// AppearanceObject holds a font and text options; GraphicsCache draws for real on a System.Drawing.Graphics.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,9 +7,15 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+    }
+
     public class AppearanceObject
     {
         public Font Font { get; set; } = Control.DefaultFont;
+        public TextOptions TextOptions { get; } = new TextOptions();
     }
 }
 

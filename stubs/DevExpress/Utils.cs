@@ -1,0 +1,71 @@
+// Stand-in for DevExpress.Utils, DevExpress.LookAndFeel and DevExpress.UserSkins (commercial, not
+// served by any registry): the types and members that the parts use, holding their values.
+using System;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+    }
+
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
+
+        public object Object { get; }
+        public string Text { get; }
+    }
+
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(object selectedControl, Point controlMousePosition)
+        {
+            SelectedControl = selectedControl;
+            ControlMousePosition = controlMousePosition;
+        }
+
+        public object SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    public class ToolTipController : System.ComponentModel.Component
+    {
+        public ToolTipController() { }
+        public ToolTipController(System.ComponentModel.IContainer container) { container.Add(this); }
+
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+
+    public class UserLookAndFeel
+    {
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public string SkinName { get; set; } = "DevExpress Style";
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    public static class BonusSkins
+    {
+        public static void Register() { }
+    }
+}
