@@ -55,4 +55,10 @@ namespace WELROFEN.zObjects
 
         bool Update(string tableName, object[,] data);
     }
+
+    [Guid("1121C4DD-07CA-43A2-8C54-5E6E71023F97")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IzSQLiteEvents
+    {
+    }
 }

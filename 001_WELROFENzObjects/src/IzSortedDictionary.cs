@@ -47,4 +47,10 @@ namespace WELROFEN.zObjects
         /// </summary>
         string[] zDoc(string element);
     }
+
+    [Guid(zSortedDictionary.EventsId)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IzSortedDictionaryEvents
+    {
+    }
 }

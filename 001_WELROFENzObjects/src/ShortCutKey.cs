@@ -109,3 +109,24 @@ public class KeyPressedEventArgs : EventArgs
 
     public Keys Key => _key;
 }
+
+/// <summary>
+/// Modifier flags of a hotkey, as Windows' RegisterHotKey takes them (MOD_ALT, MOD_CONTROL,
+/// MOD_SHIFT, MOD_WIN).
+/// </summary>
+[Flags]
+public enum KeyModifier
+{
+    None = 0,
+    Alt = 1,
+    Control = 2,
+    Shift = 4,
+    Win = 8
+}
+
+/// <summary>
+/// The ids of the hotkeys that a KeyboardHook registers, numbered from 0.
+/// </summary>
+public enum ShortCutKey
+{
+}

@@ -432,10 +432,9 @@ Example:
             else if (values is double)
             {
                 double dt = (double)values;
-                // Seven fraction digits give an eight-digit date, a point and eight time digits;
-                // the format reads only two fraction digits, so the last five must parse as part
-                // of ff or ParseExact throws.
-                obj = DateTime.ParseExact(dt.ToString("00000000.0000000"), "yyyyMMdd.HHmmssff", CultureInfo.InvariantCulture);
+                // Seven fraction digits give an eight-digit date, a point and the seven digits of
+                // HHMMSSm (m: 10th of a second), e.g. 20151216.1430052.
+                obj = DateTime.ParseExact(dt.ToString("00000000.0000000", CultureInfo.InvariantCulture), "yyyyMMdd.HHmmssf", CultureInfo.InvariantCulture);
             }
             else if (values is int[])
             {

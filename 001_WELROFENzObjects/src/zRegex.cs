@@ -251,7 +251,7 @@ namespace WELROFEN.zObjects
                 arr.Add(c);
             }
 
-            return new string(arr.ToArray()).Replace  ("\n", "").Replace ("","\x06" ); //NB dyalog linebreak is windows linebreak
+            return new string(arr.ToArray()).Replace  ("\n", ""); //NB dyalog linebreak is windows linebreak
         }
 
 
