@@ -11,6 +11,7 @@ namespace Examples
             ["tll"] = TllExample.Run,
             ["pivotchart"] = PivotChartExample.Run,
             ["nfe"] = NfeExample.Run,
+            ["zobjects"] = ZObjectsExample.Run,
             ["ribbondx"] = RibbonDXExample.Run,
             ["zaldaren"] = ZaldarenExample.Run,
             ["sftp"] = SftpExample.Run,

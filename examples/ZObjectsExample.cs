@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using WELROFEN.zObjects;
+
+namespace Examples
+{
+    static class ZObjectsExample
+    {
+        public static void Run()
+        {
+            Console.WriteLine("zObjects version " + new zObjectsVersion().zVersion);
+
+            var date = new zDateTime();
+            date.zInit(new[] { 2015, 12, 16, 14, 30 });
+            Console.WriteLine("zDateTime 2015 12 16 14 30: " + date.zDate + ", plus one month " + date.zAddMonths(1) + ", day of year " + date.zDayOfYear);
+
+            var span = new zTimeSpan();
+            span.zInit(1020304.5);
+            Console.WriteLine("zTimeSpan 1020304.5: " + span.zTotalHours + " hours");
+
+            var dict = new zSortedDictionary();
+            dict.zAdd("pear", 12);
+            dict.zAdd("apple", 3);
+            Console.WriteLine("zSortedDictionary keys: " + string.Join(" ", dict.zKeys));
+
+            var regex = new zRegex();
+            const string text = "The cat is out and the cats are gray";
+            Console.WriteLine("zMatch cat: " + string.Join(" ", (object[])regex.zMatch(new[] { text, "cat" })));
+            Console.WriteLine("zNextMatch: " + string.Join(" ", (object[])regex.zNextMatch()));
+            Console.WriteLine("zReplace: " + regex.zReplace(new[] { text, "cat", "dog" }));
+
+            string file = Path.Combine(Path.GetTempPath(), "zobjects-example.db");
+            File.Delete(file);
+            var db = new zSQLite();
+            db.CreateDatabase(file);
+            db.CreateTable("CREATE TABLE fruit(name TEXT, qty TEXT)");
+            db.Insert("fruit", new object[,] { { "name", "apple", "pear" }, { "qty", 3, 12 } });
+            object[,] rows = db.GetData("SELECT name, qty FROM fruit ORDER BY name");
+            for (int r = 0; r < rows.GetLength(1); r++)
+                Console.WriteLine("zSQLite row: " + rows[0, r] + " " + rows[1, r]);
+            Console.WriteLine("zSQLite tables: " + string.Join(" ", db.tables));
+            db.DeleteDatabase(file);
+        }
+    }
+}
