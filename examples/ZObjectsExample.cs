@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using WELROFEN.zObjects;
 
 namespace Examples
@@ -40,6 +41,19 @@ namespace Examples
                 Console.WriteLine("zSQLite row: " + rows[0, r] + " " + rows[1, r]);
             Console.WriteLine("zSQLite tables: " + string.Join(" ", db.tables));
             db.DeleteDatabase(file);
+
+            var menu = new zContextMenu();
+            menu.zItems = new object[] { "Open", "§Save§CtrlS", new object[] { "Export", new[] { "CSV", "PDF" } } };
+            foreach (object item in (object[])menu.zItems)
+                Console.WriteLine("zContextMenu item: " + (item is object[] sub ? sub[0] + " > " + string.Join(", ", (string[])sub[1]) : item));
+
+            // zGenerate reads the .NET XML documentation from the folder ZOBJECTS_XMLDOC_FOLDER names.
+            foreach (string line in new zGenerate().Generate("System.Timers.Timer").SkipWhile(l => !l.Contains("interface")).Take(6))
+                Console.WriteLine("zGenerate: " + line);
+
+            object[,] warnings = new zHtml().zValidate("<p>hello\n<b>world</p>");
+            for (int i = 0; i < warnings.GetLength(1); i++)
+                Console.WriteLine("zHtml: " + warnings[0, i] + " line " + warnings[1, i] + " column " + warnings[2, i] + ": " + warnings[3, i]);
         }
     }
 }

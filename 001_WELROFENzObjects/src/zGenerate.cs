@@ -43,7 +43,17 @@ namespace WELROFEN.zObjects
                     return c;
                 }
             }
-            private bool HasParameterLessConstructor { get; set; }
+            /// <summary>
+            /// The folder of the .NET XML documentation files: the setting ZOBJECTS_XMLDOC_FOLDER
+            /// (an environment variable, read once), else the Windows reference-assemblies folder.
+            /// </summary>
+            private static readonly string XmlDocFolder = Environment.GetEnvironmentVariable("ZOBJECTS_XMLDOC_FOLDER")
+                ?? @"C:\Program Files (x86)\Reference Assemblies\Microsoft\Framework\.NETFramework\v4.0";
+            /// <summary>
+            /// Whether the processed type has a public constructor without parameters, so that the
+            /// wrapper can create its object itself instead of through zCreate.
+            /// </summary>
+            private bool HasParameterLessConstructor => ProcessedType?.GetConstructor(Type.EmptyTypes) != null;
             private string[] LargeControls
             {
                 get
@@ -1122,18 +1132,9 @@ namespace WELROFEN.zObjects
 
                 List<string> methNames = new List<string>();
                 XmlDocument xdMethod = LoadXmlDocument(TypeName);
-                HasParameterLessConstructor = false;
-                // ms holds methods only, so IsConstructor is never true here and
-                // HasParameterLessConstructor stays false. That in turn makes GenerateCodeCustom
-                // always emit zCreate and never instantiate obj, as long as this runs first.
                 for (int i = 0; i < ms.Length; i++)
                 {
                     string name = ms[i].ToString();
-                    if (ms[i].IsConstructor)
-                    {
-                        int count = ms[i].GetParameters().Count<ParameterInfo>();
-                        if (count == 0)  HasParameterLessConstructor = true;
-                    }
                     // The test is against the full signature from ToString, so a method whose name
                     // or parameter types contain "get_" and the like is dropped too, not just
                     // property and event accessors.
@@ -2081,14 +2082,14 @@ namespace WELROFEN.zObjects
 
             /// <summary>
             /// Maps a member to its framework XML documentation file by module name, for example
-            /// "System.dll" becomes "...\v4.0\System.xml". A null member gives an empty path.
+            /// "System.dll" becomes System.xml in XmlDocFolder. A null member gives an empty path.
             /// </summary>
             public string GetXmlDocumentPath(MethodInfo method)
             {
                 if (method == null) return "";
                 string module = method.Module.Name;
                 module = module.Substring(0, module.LastIndexOf("."));
-                return @"C:\Program Files (x86)\Reference Assemblies\Microsoft\Framework\.NETFramework\v4.0\" + module + ".xml";
+                return System.IO.Path.Combine(XmlDocFolder, module + ".xml");
             }
 
             public string GetXmlDocumentPath(PropertyInfo property)
@@ -2096,7 +2097,7 @@ namespace WELROFEN.zObjects
                 if (property == null) return "";
                 string module = property.Module.Name;
                 module = module.Substring(0, module.LastIndexOf("."));
-                return @"C:\Program Files (x86)\Reference Assemblies\Microsoft\Framework\.NETFramework\v4.0\" + module + ".xml";
+                return System.IO.Path.Combine(XmlDocFolder, module + ".xml");
             }
 
             /// <summary>
@@ -2127,10 +2128,10 @@ namespace WELROFEN.zObjects
                     if (module.Contains("."))
                     {
                         module = module.Substring(0, module.LastIndexOf("."));
-                        // The path is the v4.0 reference-assembly folder, where the XML
+                        // The path is in XmlDocFolder, the reference-assembly folder where the XML
                         // documentation files sit beside the reference assemblies, for example
                         // System.Windows.Forms.dll maps to System.Windows.Forms.xml.
-                        path = @"C:\Program Files (x86)\Reference Assemblies\Microsoft\Framework\.NETFramework\v4.0\" + module + ".xml";
+                        path = System.IO.Path.Combine(XmlDocFolder, module + ".xml");
                     }
                 }
 

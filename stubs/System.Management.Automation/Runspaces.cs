@@ -96,18 +96,16 @@ namespace System.Management.Automation.Runspaces
             {
                 string line = "& " + Quote(command.CommandText) + string.Concat(command.Parameters.Select(p =>
                     p.Name == null ? " " + Quote(p.Value) : " -" + p.Name + " " + Quote(p.Value)));
-                var start = new ProcessStartInfo(Pwsh(), "-NoProfile -NonInteractive -Command -")
+                var start = new ProcessStartInfo(Pwsh(), "-NoProfile -NonInteractive -Command \"$ErrorActionPreference = 'Stop'; " + line.Replace("\"", "\\\"") + "\"")
                 {
-                    RedirectStandardInput = true,
                     RedirectStandardOutput = true,
                     RedirectStandardError = true,
                     UseShellExecute = false,
                 };
+                start.EnvironmentVariables["NO_COLOR"] = "1";
                 using (Process pwsh = Process.Start(start))
                 {
                     var errors = pwsh.StandardError.ReadToEndAsync();
-                    pwsh.StandardInput.WriteLine("$ErrorActionPreference = 'Stop'; " + line);
-                    pwsh.StandardInput.Close();
                     string output = pwsh.StandardOutput.ReadToEnd();
                     pwsh.WaitForExit();
                     if (pwsh.ExitCode != 0)
