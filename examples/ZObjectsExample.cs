@@ -54,6 +54,14 @@ namespace Examples
             object[,] warnings = new zHtml().zValidate("<p>hello\n<b>world</p>");
             for (int i = 0; i < warnings.GetLength(1); i++)
                 Console.WriteLine("zHtml: " + warnings[0, i] + " line " + warnings[1, i] + " column " + warnings[2, i] + ": " + warnings[3, i]);
+
+            // The local servers of .ci/servers: SMTP on 127.0.0.1:2525, FTP on 127.0.0.1:2121.
+            var smtp = new zSmtpClient { zHost = "127.0.0.1", zPort = 2525 };
+            smtp.zSend("jane@sender.example", "john@rcpt.example", "zObjects example", "Hello from zSmtpClient");
+            Console.WriteLine("zSmtpClient: sent one mail to 127.0.0.1:2525");
+            var ftp = new zFtpWebRequest();
+            ftp.zCreate("ftp://127.0.0.1:2121", "ftptest", "ftptest");
+            Console.WriteLine("zFtpWebRequest list: " + string.Join(" ", ftp.zListDirectory("")));
         }
     }
 }

@@ -419,13 +419,14 @@ Example:
                 this.obj.UseBinary = true;
                 this.obj.UsePassive = true;
                 this.obj.KeepAlive = true;
-                // The server's MDTM reply text is returned as read, with no date parsing.
+                // The server's MDTM reply text is returned as it comes, with no date parsing: MDTM
+                // answers in its status line, e.g. "213 20151216143005", not on the data stream.
                 this.obj.Method = "MDTM";
                 this.ftpResponse = (FtpWebResponse)obj.GetResponse();
                 this.ftpStream = ftpResponse.GetResponseStream();
                 this.ftpReader = new StreamReader(ftpStream);
 
-                string fileInfo = null; fileInfo = ftpReader.ReadToEnd();
+                string fileInfo = ftpResponse.StatusDescription;
 
                 return fileInfo;
             }

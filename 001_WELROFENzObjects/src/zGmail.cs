@@ -31,6 +31,15 @@ namespace WELROFEN.zObjects
         private string body;
         private string replyTo;
         #endregion
+        #region Settings
+        /// <summary>
+        /// The SMTP server: the settings ZGMAIL_SMTP_HOST and ZGMAIL_SMTP_PORT (environment
+        /// variables, read once), else Gmail's smtp.gmail.com and 587.
+        /// </summary>
+        private static readonly string SmtpHost = Environment.GetEnvironmentVariable("ZGMAIL_SMTP_HOST") ?? "smtp.gmail.com";
+        private static readonly int SmtpPort = int.Parse(Environment.GetEnvironmentVariable("ZGMAIL_SMTP_PORT") ?? "587");
+        #endregion
+
         #region Constructors
         /// <summary>
         /// Initializes a new instance of the <see cref="zGmail"/> class.
@@ -42,9 +51,9 @@ namespace WELROFEN.zObjects
             // Two empty strings, so the Credentials getter returns a two-element array even before
             // a set.
             credentials = new string[2] { "", "" };
-            smtp.Host = "smtp.gmail.com";
+            smtp.Host = SmtpHost;
             // Port 587 with EnableSsl upgrades the connection through STARTTLS.
-            smtp.Port = 587;
+            smtp.Port = SmtpPort;
             smtp.EnableSsl = true;
             smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
             smtp.UseDefaultCredentials = false;
@@ -215,12 +224,12 @@ namespace WELROFEN.zObjects
         }
         public void SendAsync()
         {
-            // Create Recipient Semicolumn Separated List
+            // Create Recipient Comma Separated List, as SmtpClient's string overload reads it
             string To="";
-            // Builds ";a@x;b@x", and Substring(1) then drops the leading ";". This overload
+            // Builds ",a@x,b@x", and Substring(1) then drops the leading ",". This overload
             // carries only sender, recipients, subject and body.
             foreach (MailAddress to in mail.To)
-                To += ";" +  to.Address;
+                To += "," +  to.Address;
             To = To.Substring(1);
             smtp.SendAsync(mail.From.Address, To, mail.Subject, mail.Body, null);
         }

@@ -34,8 +34,8 @@ namespace WELROFEN.zObjects
 
 
         /// <summary>
-        /// Created in the constructor, so unlike zMailAddress it is usable right away. zCreate does
-        /// not replace it.
+        /// Created in the constructor, so unlike zMailAddress it is usable right away. zCreate
+        /// replaces it with one built from its parameters.
         /// </summary>
         public System.Net.Mail.MailMessage obj;
 
@@ -294,6 +294,14 @@ parameters:  a nested vector containing the constructor parameters
 ")]
         public void zCreate(object parameters)
         {
+            // The vector is read as the constructor's arguments: from and to, or from, to, subject
+            // and body. Any other argument type leaves obj unchanged.
+            if (parameters is string[])
+            {
+                string[] args = (string[])parameters;
+                obj = args.Length == 4 ? new System.Net.Mail.MailMessage(args[0], args[1], args[2], args[3])
+                    : new System.Net.Mail.MailMessage(args[0], args[1]);
+            }
         }
         [Display(Name = "zBccAdd", Description = @"
 Syntax: " + "\u0006" + @"'obj'⎕wi'*zBccAdd'mailAddress

@@ -154,17 +154,17 @@ namespace WELROFEN.zObjects
         private void zWebClient_UploadStringCompleted(string Result, bool Cancelled, string Error, object UserState) {}
         private void zWebClient_UploadValuesCompleted(int[] Result, bool Cancelled, string Error, object UserState) {}
         private void Obj_Disposed(object sender, EventArgs e) { Disposed?.Invoke(); }
-        private void Obj_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e) { DownloadDataCompleted?.Invoke(new int[0], false, "", ""); }
-        private void Obj_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e) { DownloadFileCompleted?.Invoke(false, "", ""); }
+        private void Obj_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e) { DownloadDataCompleted?.Invoke(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[0], e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
+        private void Obj_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e) { DownloadFileCompleted?.Invoke(e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
         private void Obj_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e) { DownloadProgressChanged?.Invoke(Converters.Int64ToDouble(e.BytesReceived), Converters.Int64ToDouble(e.TotalBytesToReceive), e.ProgressPercentage, (string)e.UserState); }
-        private void Obj_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e) { DownloadStringCompleted?.Invoke("", false, "", ""); }
-        private void Obj_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e) { OpenReadCompleted?.Invoke("", false, "", ""); }
-        private void Obj_OpenWriteCompleted(object sender, OpenWriteCompletedEventArgs e) { OpenWriteCompleted?.Invoke("", false, "", ""); }
-        private void Obj_UploadDataCompleted(object sender, UploadDataCompletedEventArgs e) { UploadDataCompleted?.Invoke(new int[0], false, "", ""); }
-        private void Obj_UploadFileCompleted(object sender, UploadFileCompletedEventArgs e) { UploadFileCompleted?.Invoke(new int[0], false, "", "File upload completed ok!"); }
+        private void Obj_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e) { DownloadStringCompleted?.Invoke(e.Error == null && !e.Cancelled ? e.Result : "", e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
+        private void Obj_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e) { OpenReadCompleted?.Invoke(e.Error == null && !e.Cancelled ? new StreamReader(e.Result).ReadToEnd() : "", e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
+        private void Obj_OpenWriteCompleted(object sender, OpenWriteCompletedEventArgs e) { OpenWriteCompleted?.Invoke("", e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
+        private void Obj_UploadDataCompleted(object sender, UploadDataCompletedEventArgs e) { UploadDataCompleted?.Invoke(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[0], e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
+        private void Obj_UploadFileCompleted(object sender, UploadFileCompletedEventArgs e) { UploadFileCompleted?.Invoke(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[0], e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
         private void Obj_UploadProgressChanged(object sender, UploadProgressChangedEventArgs e) { if (UploadProgressChanged != null && e.ProgressPercentage > 0 && e.ProgressPercentage < 100) UploadProgressChanged.Invoke(Converters.Int64ToDouble(e.BytesReceived), Converters.Int64ToDouble(e.TotalBytesToReceive), Converters.Int64ToDouble(e.BytesSent), Converters.Int64ToDouble(e.TotalBytesToSend), e.ProgressPercentage, (string)e.UserState); }
-        private void Obj_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e) { UploadStringCompleted?.Invoke("", false, "", ""); }
-        private void Obj_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e) { UploadValuesCompleted?.Invoke(new int[0], false, "", ""); }
+        private void Obj_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e) { UploadStringCompleted?.Invoke(e.Error == null && !e.Cancelled ? e.Result : "", e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
+        private void Obj_UploadValuesCompleted(object sender, UploadValuesCompletedEventArgs e) { UploadValuesCompleted?.Invoke(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[0], e.Cancelled, e.Error?.Message, e.UserState?.ToString()); }
         #endregion Events
         #region Constructor
         public void zWebClientConstructor()

@@ -201,15 +201,41 @@ namespace WELROFEN.zObjects
             return files;
         }
 
-        [System.ComponentModel.DataAnnotations.Display(Name = "zListDirectory", Description =
-            "\r\nSyntax: files←'obj'⎕wi'*zListDirectory'uri userName password\r\n" +
-            "Retrieve the files contained in the remote directory\r\n" +
-            "uri:  the FTP uri to use\r\n" +
+        [System.ComponentModel.DataAnnotations.Display(Name = "zUploadFile", Description =
+            "\r\nSyntax: 'obj'⎕wi'*zUploadFile'uri remoteFolder localFileName userName password\r\n" +
+            "Uploads the specified local file to a folder of the specified FTP Server\r\n" +
+            "uri:  the FTP server Uri address (example: \"ftp://ftp.files.example\")\r\n" +
+            "remoteFolder:  the remote folder to upload to (example: \"folder\"), under the uri\r\n" +
+            "localFileName:  full path name of the local file to upload; it keeps its name\r\n" +
             "userName:  the FTP user name\r\n" +
-            "password:  the ftp password\r\n" +
-            "files:  a nested vector of file names\r\n")]
+            "password:  the ftp password\r\n")]
         public void zUploadFile(string uri, string remoteFolder, string localFileName, string userName, string password)
         {
+            try
+            {
+                FtpWebRequest request = (FtpWebRequest)System.Net.WebRequest.Create(uri + "/" + remoteFolder + "/" + Path.GetFileName(localFileName));
+                request.Credentials = new NetworkCredential(userName, password);
+
+                request.UseBinary = true;
+                request.UsePassive = true;
+                request.KeepAlive = true;
+                request.Method = WebRequestMethods.Ftp.UploadFile;
+
+                using (FileStream fs = new FileStream(localFileName, FileMode.Open, FileAccess.Read))
+                using (Stream strem = request.GetRequestStream())
+                {
+                    byte[] buffer = new byte[zBufferSize];
+                    int bytesRead;
+                    while ((bytesRead = fs.Read(buffer, 0, zBufferSize)) > 0)
+                        strem.Write(buffer, 0, bytesRead);
+                }
+                request.GetResponse().Close();
+                obj = null;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
         //--------------------------
         private string[] CustomProps()
