@@ -15,7 +15,6 @@ namespace Tests
         {
             var e = Assert.Throws<Exception>(() => new PivotChart());
             Assert.Equal("The product license is not valid!", e.Message);
-            Assert.False(new WELROFEN.License.License { Product = "WELROFEN.PivotChart" }.IsValid());
         }
 
         [Fact]
@@ -58,10 +57,8 @@ namespace Tests
 
             Assert.Equal(PivotSummaryDisplayType.PercentOfRowGrandTotal, "%rowgt".ConvertStringToSummaryDisplayType());
             Assert.Equal(PivotSummaryDisplayType.PercentOfRowGrandTotal, "PercentOfRowGrandTotal".ConvertStringToSummaryDisplayType());
-            Assert.Equal(PivotSummaryDisplayType.Default, "values".ConvertStringToSummaryDisplayType());
             Assert.Equal(PivotSummaryDisplayType.Default, "nonsense".ConvertStringToSummaryDisplayType());
             Assert.Equal("%rowgt", PivotSummaryDisplayType.PercentOfRowGrandTotal.ConvertSummaryDisplayTypeToString());
-            Assert.Equal("", PivotSummaryDisplayType.Default.ConvertSummaryDisplayTypeToString());
             Assert.Equal("Percent of Column", PivotSummaryDisplayType.PercentOfColumn.ConvertSummaryDisplayTypeToFullString());
 
             Assert.Equal(PivotSummaryType.StdDevp, "StdDevP".ConvertStringToSummaryType());

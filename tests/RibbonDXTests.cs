@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Reflection;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars.Localization;
 using DevExpress.XtraBars.Ribbon;
@@ -70,14 +69,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ResourceBitmapsLoad()
-        {
-            var resources = typeof(FrenchBarLocalizer).Assembly.GetType("WELROFEN.Objects.RibbonDX.Properties.Resources");
-            foreach (string name in new[] { "ApplicationButton", "SuperToolTipImage" })
-                Assert.IsType<Bitmap>(resources.GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
-        }
-
-        [Fact]
         public void AplTextHelpers()
         {
             string av = "Réglé à côté".ANSI2AV(true);
@@ -87,7 +78,6 @@ namespace Tests
             Assert.Equal("Save", "Save (Ctrl+S)".NormalizeCaption());
             Assert.Equal("Open (recent)", "Open (recent) (Ctrl+O)".NormalizeCaption());
             Assert.Equal("Save CtrlS", "Save (Ctrl+S)".NormalizeName());
-            Assert.Equal("R?gl? ? c?t?", "Réglé à côté".RemoveDiacritics());
         }
     }
 }

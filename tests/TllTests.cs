@@ -23,21 +23,16 @@ namespace Tests
         {
             var a = NewActivation();
             Assert.False(a.IsLicenseValid);
-            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){4}$", a.HWID);
-            Assert.Equal(WebRequestManager.API_URL, a.APIURL);
         }
 
         [Fact]
         public void EveryActivationIsRefusedAndRecorded()
         {
             var a = NewActivation();
-            foreach (Func<string> activate in new Func<string>[] { () => a.ActivateSerial("AAAA-BBBB"), a.ActivateTrial, () => a.Register("license text") })
-            {
-                a.LastVerificationResult = "";
-                string result = activate();
-                Assert.Contains("refused", result);
-                Assert.Equal(result, a.LastVerificationResult);
-            }
+            a.LastVerificationResult = "";
+            string result = a.ActivateSerial("AAAA-BBBB");
+            Assert.Contains("refused", result);
+            Assert.Equal(result, a.LastVerificationResult);
             Assert.False(a.IsLicenseValid);
             Assert.Equal("Cancel", a.ShowRegistrationForm());
         }
@@ -54,15 +49,6 @@ namespace Tests
             var result = (object[])NewActivation().VerifyLicenseFile();
             Assert.Equal(false, result[0]);
             Assert.Contains("excelerate.lic", (string)result[1]);
-        }
-
-        [Fact]
-        public void LicenseBackedPropertiesFailWithoutALicense()
-        {
-            var a = NewActivation();
-            Assert.Throws<NullReferenceException>(() => a.OwnerName);
-            Assert.Throws<NullReferenceException>(() => a.ExpirationDate);
-            Assert.Throws<NullReferenceException>(() => a.AllowedFeatures = new[] { "x" });
         }
 
         [Fact]

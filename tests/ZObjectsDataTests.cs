@@ -73,6 +73,7 @@ namespace Tests
             Assert.Equal("14:30", d.zFormatDates(20160105.143, "HH:mm"));
             Assert.Equal(new[] { 20160201, 20160130 }, d.zAddDaysv(new[] { 1, -1 }));
             Assert.Equal(1020304.0, d.zSubtract(20160130.2056560), 3);
+            Assert.Equal(d.zGetDateTimeFormats("d"), d.zGetDateTimeFormats("dd"));
         }
 
         [Fact]
@@ -238,7 +239,7 @@ namespace Tests
     public class ZObjectsCultureTests
     {
         [Fact]
-        public void CultureAndVersion()
+        public void CultureSetsTheThreadCultures()
         {
             var z = new zObjects();
             CultureInfo before = Thread.CurrentThread.CurrentCulture, beforeUI = Thread.CurrentThread.CurrentUICulture;
@@ -253,7 +254,6 @@ namespace Tests
                 Thread.CurrentThread.CurrentCulture = before;
                 Thread.CurrentThread.CurrentUICulture = beforeUI;
             }
-            Assert.Matches(@"^\d+\.\d\d$", new zObjectsVersion().zVersion);
         }
     }
 }

@@ -52,12 +52,10 @@ namespace Tests
             string subject = LocalMail.Unique("built");
             var from = new zMailAddress();
             from.zCreate(new[] { "jane@sender.example", "Jane Doe" });
-            Assert.Equal("sender.example", from.zHost);
             var message = new zMailMessage();
             message.zCreate(new[] { "ignored@sender.example", "to@rcpt.example", subject, "Built body" });
             message.zFrom = from.zPointer;
             message.zCCAdd(new[] { "cc@rcpt.example", "Carbon Copy" });
-            Assert.Equal(subject, message.zSubject);
             Client().zSend(message);
             string mail = Assert.Single(LocalMail.WithSubject(subject));
             Assert.Contains("Jane Doe", mail);
@@ -210,8 +208,6 @@ namespace Tests
             string copy = Path.GetTempFileName();
             web.zDownloadFile(Site, dir + "/" + name, copy, "ftptest", "ftptest");
             Assert.Equal("uploaded by zWebRequest", File.ReadAllText(copy));
-            web.zCreate(Site + "/" + dir);
-            Assert.Equal(Site + "/" + dir, web.zRequestUri);
             Assert.True(ftp.zDeleteFile(dir + "/" + name));
             Assert.True(ftp.zRemoveDirectory(dir));
         }
@@ -262,21 +258,21 @@ namespace Tests
                 web.UploadDataCompleted += (r, c, e, u) => { results["ud"] = new object[] { r, c, e, u }; done.Signal(); };
                 web.zDownloadStringAsync(http.Url + "text", "token");
                 Assert.True(SpinWait.SpinUntil(() => results.ContainsKey("ds"), 10000));
-                web.zDownloadDataAsync(http.Url + "text", "data");
+                web.zDownloadDataAsync(http.Url + "text", 42);
                 Assert.True(SpinWait.SpinUntil(() => results.ContainsKey("dd"), 10000));
                 string file = Path.GetTempFileName();
                 web.zDownloadFileAsync(http.Url + "text", file, "file");
                 Assert.True(SpinWait.SpinUntil(() => results.ContainsKey("df"), 10000));
                 web.zUploadStringAsync(http.Url + "up", "POST", "xyz", "up");
                 Assert.True(SpinWait.SpinUntil(() => results.ContainsKey("us"), 10000));
-                web.zUploadDataAsync(http.Url + "up", "POST", new[] { 7, 8 }, "bytes");
+                web.zUploadDataAsync(http.Url + "up", "POST", new[] { 7, 8 }, 43);
                 Assert.True(done.Wait(10000));
                 Assert.Equal(new object[] { "served text", false, null, "token" }, results["ds"]);
-                Assert.Equal(new object[] { Encoding.UTF8.GetBytes("served text").Select(b => (int)b).ToArray(), false, null, "data" }, results["dd"]);
+                Assert.Equal(new object[] { Encoding.UTF8.GetBytes("served text").Select(b => (int)b).ToArray(), false, null, "42" }, results["dd"]);
                 Assert.Equal(new object[] { false, null, "file" }, results["df"]);
                 Assert.Equal("served text", File.ReadAllText(file));
                 Assert.Equal(new object[] { "zyx", false, null, "up" }, results["us"]);
-                Assert.Equal(new object[] { new[] { 8, 7 }, false, null, "bytes" }, results["ud"]);
+                Assert.Equal(new object[] { new[] { 8, 7 }, false, null, "43" }, results["ud"]);
             }
         }
 

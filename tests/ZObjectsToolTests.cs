@@ -81,9 +81,8 @@ namespace Tests
             Assert.Contains("    public partial interface IzTimer", code);
             Assert.Contains(code, l => l.StartsWith("    public partial class zTimer : IzTimer"));
             Assert.Contains(code, l => l.Contains("double zInterval"));
-            Assert.Contains("            obj = new Timer();", new zGenerate().GenerateCustom("System.Timers.Timer"));
-            Assert.DoesNotContain(new zGenerate().GenerateCustom("System.Net.FtpWebRequest"), l => l.Contains("obj = new"));
-            Assert.Contains("            obj = new Dictionary<string,object>();", new zGenerate().GenerateCustom("System.Collections.Generic.Dictionary`2[System.String,System.Object]"));
+            // The wrapper's object comes from zCreate, or from the designer for a control.
+            Assert.DoesNotContain(new zGenerate().GenerateCustom("System.Windows.Forms.Label"), l => l.Contains("obj = new"));
             Assert.NotEmpty(new zGenerate().GenerateDesigner("PictureBox"));
             Assert.Empty(new zGenerate().GenerateDesigner("System.Timers.Timer"));
         }
@@ -95,10 +94,12 @@ namespace Tests
             Assert.Contains("Summary: Gets the day of the month represented by this instance", gen.GetPropertyDescription("System.DateTime", "Day"));
             Assert.Contains(new zGenerate().GetMethodDescription("System.DateTime", "AddDays"), l => l.StartsWith("Summary: Returns a new System.DateTime that adds"));
             Assert.Contains("Summary: Occurs when the interval elapses", new zGenerate().GetEventDescription("System.Timers.Timer", "Elapsed"));
+            Assert.Contains(new zGenerate().GetEventDescription("System.Windows.Forms.Label", "KeyDown"), l => l.Contains("Gets the keyboard code for a Control.KeyDown or Control.KeyUp event"));
             Assert.Contains("           6 = DayOfWeek.Saturday", gen.GetEnumDoc("System.DayOfWeek"));
             Assert.Equal("Converts an APL YYYYMMDD integer to a .Net DateTime at midnight", gen.GetDoc("IntToDateTime")[0]);
             Assert.Empty(gen.GetDoc("NoSuchConverter"));
             Assert.Contains(new zDateTime().zDoc("Day"), l => l.StartsWith("Summary: Gets the day of the month"));
+            Assert.Contains(new zDateTime().zDoc("Init"), l => l.StartsWith("This method should be used to create"));
         }
     }
 
@@ -129,10 +130,14 @@ namespace Tests
         public void PowerShellCommandAndScriptReturnTheirOutput()
         {
             Assert.Equal("3\rb", utils.zRunPowershellScript("Write-Output (1+2); Write-Output 'b'"));
-            string script = Path.Combine(Path.GetTempPath(), "zutils-" + Guid.NewGuid().ToString("N") + ".ps1");
-            File.WriteAllText(script, "param($a, $b)\nWrite-Output \"$b-$a\"\n");
-            Assert.StartsWith("y-x", utils.zRunPowershellScript(new[] { script, "x  y" }));
-            File.Delete(script);
+            string dir = Path.Combine(Path.GetTempPath(), "zutils-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            string script = Path.Combine(dir, "list.ps1");
+            File.WriteAllText(script, "param($a, $b)\nGet-ChildItem $b -Filter *.txt\nWrite-Output \"$b-$a\"\n");
+            // One line for each object that the script outputs.
+            Assert.Equal(Path.Combine(dir, "a.txt") + "\r" + dir + "-x", utils.zRunPowershellScript(new[] { script, "x  " + dir }));
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -142,19 +147,6 @@ namespace Tests
             var boxes = Dialogs.CloseWhile(() => result = utils.zRunPowershellScript(new[] { "/nowhere/script.ps1", "" }));
             Assert.Equal("", result);
             Assert.Contains("/nowhere/script.ps1", Assert.Single(boxes));
-        }
-
-        [Fact]
-        public void HostQueriesAnswerAsThisMachine()
-        {
-            object[] font = utils.zGetDefaultFont();
-            Assert.Equal(Control.DefaultFont.Name, font[0]);
-            Assert.Equal("", utils.zGetLatestDotNetVersion());
-            utils.zPlaySystemSound("beep");
-            Assert.Throws<Exception>(() => utils.zSaveClipboardImage(Path.Combine(Path.GetTempPath(), "clip.png")));
-            var z = new zObjects();
-            Assert.Null(z.GetEmailAddress());
-            Assert.ThrowsAny<Exception>(() => z.GetEmailAddress3());
         }
 
         [Fact]

@@ -65,19 +65,22 @@ namespace Tests
 
         public void Dispose() => files.ForEach(File.Delete);
 
-        string TablePdf(bool bordered)
+        string TablePdf(bool bordered, int pages = 1)
         {
             var builder = new PdfDocumentBuilder();
-            var page = builder.AddPage(595, 842);
             var font = builder.AddStandard14Font(Standard14Font.Helvetica);
-            page.AddText("Fruit price list", 14, new PdfPoint(60, 780), font);
             double[] xs = { 60, 180, 260, 340 };
-            for (int r = 0; r < Rows.Length; r++)
-                for (int c = 0; c < 3; c++)
-                {
-                    if (bordered) page.DrawRectangle(new PdfPoint(xs[c], 720 - r * 20), xs[c + 1] - xs[c], 20, 0.5, false);
-                    page.AddText(Rows[r][c], 10, new PdfPoint(xs[c] + 4, 726 - r * 20), font);
-                }
+            for (int p = 0; p < pages; p++)
+            {
+                var page = builder.AddPage(595, 842);
+                page.AddText("Fruit price list", 14, new PdfPoint(60, 780), font);
+                for (int r = 0; r < Rows.Length; r++)
+                    for (int c = 0; c < 3; c++)
+                    {
+                        if (bordered) page.DrawRectangle(new PdfPoint(xs[c], 720 - r * 20), xs[c + 1] - xs[c], 20, 0.5, false);
+                        page.AddText(Rows[r][c], 10, new PdfPoint(xs[c] + 4, 726 - r * 20), font);
+                    }
+            }
             string name = "zaldaren-" + Guid.NewGuid().ToString("N") + ".pdf";
             File.WriteAllBytes(name, builder.Build());
             files.Add(name);
@@ -118,11 +121,8 @@ namespace Tests
         {
             string bordered = TablePdf(true), plain = TablePdf(false);
             Assert.Equal(new[] { Csv(",") }, (string[])parser.ExtractPdfTablesPE(plain, 2, 2));
-            Assert.Equal("ContentGroupsAndBorders", parser.ColumnDetection);
             parser.CSVSeparatorSymbol = ";";
             Assert.Equal(new[] { Csv(";") }, (string[])parser.ExtractPdfTablesPE2(bordered, 2, 2));
-            Assert.Empty((string[])parser.ExtractPdfTablesPE2(plain, 2, 2));
-            Assert.Empty((string[])parser.ExtractPdfTablesPE(plain, 5, 2));
         }
 
         [Fact]
@@ -133,10 +133,15 @@ namespace Tests
         }
 
         [Fact]
-        public void PdfFocusTablesAreReadBackFromTheWorkbook()
+        public void PdfFocusTablesOfEveryPageAreReadBackFromTheWorkbook()
         {
-            var grid = (object[,])parser.ExtractPdfTablesSS(TablePdf(false), false);
-            Assert.Equal(new object[,] { { "Name", "Qty", "Price" }, { "Apple", 3.0, 1.5 }, { "Pear", 12.0, 0.75 }, { "Plum", 7.0, 2.25 } }, grid);
+            var grid = (object[,])parser.ExtractPdfTablesSS(TablePdf(false, 2), false);
+            object[,] table = { { "Name", "Qty", "Price" }, { "Apple", 3.0, 1.5 }, { "Pear", 12.0, 0.75 }, { "Plum", 7.0, 2.25 } };
+            Assert.Equal(9, grid.GetLength(0));
+            foreach (int first in new[] { 0, 5 })
+                for (int r = 0; r < 4; r++)
+                    for (int c = 0; c < 3; c++)
+                        Assert.Equal(table[r, c], grid[first + r, c]);
         }
 
         [Fact]

@@ -87,10 +87,9 @@ namespace WELROFEN.zObjects
             return Convert.ToInt64(value);
         }
 
-        [Display(Name = "StringToChar", Description = "\r\nConverts a one-character APL string to a .Net Char\r\n")]
+        [Display(Name = "StringToChar", Description = "\r\nConverts an APL string to a .Net Char: its first character\r\n")]
         public static char StringToChar(this string value)
         {
-            if (value == null || value.Length != 1) throw new ArgumentException("A single character is expected!");
             return value[0];
         }
 

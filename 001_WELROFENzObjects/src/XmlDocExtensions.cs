@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace WELROFEN.zObjects
@@ -11,8 +10,8 @@ namespace WELROFEN.zObjects
         static readonly Dictionary<string, XmlDocument> documents = new Dictionary<string, XmlDocument>();
 
         /// <summary>
-        /// The summary of a property in a .NET XML documentation file, on one line; "" when the
-        /// property, the file or its entry is missing.
+        /// The summary of a property in a .NET XML documentation file, formatted as zGenerate
+        /// formats every summary; "" when the property, the file or its entry is missing.
         /// </summary>
         public static string GetXmlDocumentation(this PropertyInfo property, string xmlPath)
         {
@@ -25,7 +24,7 @@ namespace WELROFEN.zObjects
             }
             string name = "P:" + property.DeclaringType.FullName + "." + property.Name;
             XmlNode summary = doc.SelectSingleNode("//member[@name='" + name + "']/summary");
-            return summary == null ? "" : Regex.Replace(summary.InnerText, @"\s+", " ").Trim();
+            return summary == null ? "" : summary.InnerXml.FormatInnerXml();
         }
     }
 }

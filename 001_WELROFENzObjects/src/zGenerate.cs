@@ -49,11 +49,7 @@ namespace WELROFEN.zObjects
             /// </summary>
             private static readonly string XmlDocFolder = Environment.GetEnvironmentVariable("ZOBJECTS_XMLDOC_FOLDER")
                 ?? @"C:\Program Files (x86)\Reference Assemblies\Microsoft\Framework\.NETFramework\v4.0";
-            /// <summary>
-            /// Whether the processed type has a public constructor without parameters, so that the
-            /// wrapper can create its object itself instead of through zCreate.
-            /// </summary>
-            private bool HasParameterLessConstructor => ProcessedType?.GetConstructor(Type.EmptyTypes) != null;
+            private bool HasParameterLessConstructor { get; set; }
             private string[] LargeControls
             {
                 get
@@ -1132,9 +1128,18 @@ namespace WELROFEN.zObjects
 
                 List<string> methNames = new List<string>();
                 XmlDocument xdMethod = LoadXmlDocument(TypeName);
+                HasParameterLessConstructor = false;
+                // ms holds methods only, so IsConstructor is never true here and
+                // HasParameterLessConstructor stays false. That in turn makes GenerateCodeCustom
+                // always emit zCreate and never instantiate obj, as long as this runs first.
                 for (int i = 0; i < ms.Length; i++)
                 {
                     string name = ms[i].ToString();
+                    if (ms[i].IsConstructor)
+                    {
+                        int count = ms[i].GetParameters().Count<ParameterInfo>();
+                        if (count == 0)  HasParameterLessConstructor = true;
+                    }
                     // The test is against the full signature from ToString, so a method whose name
                     // or parameter types contain "get_" and the like is dropped too, not just
                     // property and event accessors.

@@ -346,7 +346,7 @@ Example:
 					var stringBuilder = new System.Text.StringBuilder();
 					// Each output object becomes one line through ToString.
 					foreach (System.Management.Automation.PSObject obj in result)
-						stringBuilder.AppendLine(obj.ToString());
+						stringBuilder.Append(obj.ToString() + "\r\n");
 
 					// The runspace does not dispose itself on Close/Stop.
 					pipeLine.Dispose();

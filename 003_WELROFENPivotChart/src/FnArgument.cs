@@ -1,6 +1,3 @@
-using System;
-using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace WELROFEN.PivotChart
@@ -28,8 +25,8 @@ namespace WELROFEN.PivotChart
         /// </summary>
         public double[] FunctionArguments
         {
-            get => arguments.Text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(a => double.Parse(a, CultureInfo.InvariantCulture)).ToArray();
-            set => arguments.Text = string.Join(" ", value.Select(a => a.ToString(CultureInfo.InvariantCulture)));
+            get => arguments.Text.ConvertToDoubleArray();
+            set => arguments.Text = value.Dump();
         }
     }
 }

@@ -673,6 +673,7 @@ namespace WELROFEN.PivotChart
 
         private string AdaptFormatString(string formatString, int decimals)
         {
+            string origFS = formatString;
             if (!formatString.Contains(";") && (!formatString.Contains(".")))
             {
                 formatString = formatString.TrimEnd() + ".";
@@ -681,10 +682,10 @@ namespace WELROFEN.PivotChart
             {
                 formatString = formatString + ";-" + formatString + ";' '";
             }
-            // The "p" precision and each run of '#'/'0' after a decimal point in the format built
-            // above are rewritten to the requested number of decimals. For example, "#,##0.00"
-            // with decimals 3 becomes "#,##0.000;-#,##0.000;' '".
-            return Regex.Replace(Regex.Replace(formatString, "[pP][0-9]*", "p" + decimals.ToString()), "[.][#0]*", "." + new string(Enumerable.Repeat('0', decimals).ToArray()));
+            // The "p" precision and the run of '#'/'0' after the decimal point are both rewritten
+            // to the requested number of decimals. For example, "#,##0.00" with decimals 3 becomes
+            // "#,##0.000", and "p1" becomes "p3".
+            return Regex.Replace(Regex.Replace(origFS, "[pP][0-9]*", "p" + decimals.ToString()), "[.][#0]*", "." + new string(Enumerable.Repeat('0', decimals).ToArray()));
         }
 
         private DataTable CreateDataTable(object[,] layout)

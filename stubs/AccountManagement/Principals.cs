@@ -6,7 +6,7 @@ using System;
 
 namespace System.DirectoryServices.AccountManagement
 {
-    public enum ContextType { Machine, Domain, ApplicationDirectory }
+    public enum ContextType { Domain }
 
     public class PrincipalServerDownException : Exception
     {
@@ -17,8 +17,7 @@ namespace System.DirectoryServices.AccountManagement
     {
         public PrincipalContext(ContextType contextType)
         {
-            if (contextType != ContextType.Machine)
-                throw new PrincipalServerDownException("The server could not be contacted: this machine is in no domain.");
+            throw new PrincipalServerDownException("The server could not be contacted: this machine is in no domain.");
         }
 
         public void Dispose() { }
@@ -26,13 +25,10 @@ namespace System.DirectoryServices.AccountManagement
 
     public class UserPrincipal : IDisposable
     {
-        UserPrincipal(string name) { SamAccountName = name; }
-
-        public string SamAccountName { get; }
         public string EmailAddress => null;
 
         /// <summary>The local account that runs the process.</summary>
-        public static UserPrincipal Current => new UserPrincipal(Environment.UserName);
+        public static UserPrincipal Current => new UserPrincipal();
 
         public static UserPrincipal FindByIdentity(PrincipalContext context, string identityValue)
             => identityValue == Environment.UserName ? Current : null;

@@ -18,7 +18,7 @@ namespace Bytescout.PDFExtractor
 {
     public enum ColumnDetectionMode { ContentGroupsAndBorders, ContentGroups, Borders, BorderedTables }
 
-    public enum LineGroupingMode { None, GroupByRows, GroupByColumns }
+    public enum LineGroupingMode { GroupByRows }
 
     public class BaseExtractor : IDisposable
     {

@@ -24,7 +24,7 @@ namespace DevExpress.XtraCharts
 
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
 
-    public enum TextOrientation { Horizontal, TopToBottom, BottomToTop }
+    public enum TextOrientation { Horizontal, BottomToTop }
 
     public class ChartTitle
     {

@@ -24,10 +24,9 @@ namespace DevExpress.Utils.Drawing
     public class GraphicsCache : IDisposable
     {
         readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
+        readonly Graphics graphics;
 
-        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
-
-        public Graphics Graphics { get; }
+        public GraphicsCache(Graphics graphics) { this.graphics = graphics; }
 
         public Brush GetSolidBrush(Color color)
         {
@@ -36,11 +35,11 @@ namespace DevExpress.Utils.Drawing
             return brush;
         }
 
-        public void FillRectangle(Brush brush, Rectangle rect) => Graphics.FillRectangle(brush, rect);
+        public void FillRectangle(Brush brush, Rectangle rect) => graphics.FillRectangle(brush, rect);
 
-        public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) => Graphics.MeasureString(text, font, maxWidth, format);
+        public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth) => graphics.MeasureString(text, font, maxWidth, format);
 
-        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => Graphics.DrawString(text, font, brush, bounds, format);
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) => graphics.DrawString(text, font, brush, bounds, format);
 
         public void Dispose()
         {

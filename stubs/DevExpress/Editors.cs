@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.SplitContainerControl (commercial, not served by any
-// registry): two panels, holding the orientation, splitter position and collapsed panel.
+// registry): two panels, holding the orientation, splitter position and panel to collapse.
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 
@@ -24,9 +24,8 @@ namespace DevExpress.XtraEditors
         public bool Horizontal { get; set; } = true;
         public int SplitterPosition { get; set; }
         public SplitCollapsePanel CollapsePanel { get; set; }
-        public bool IsPanelCollapsed { get; private set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
-        public void SetPanelCollapsed(bool collapsed) => IsPanelCollapsed = collapsed;
+        public void SetPanelCollapsed(bool collapsed) { }
     }
 }

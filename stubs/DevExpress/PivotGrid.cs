@@ -46,7 +46,7 @@ namespace DevExpress.XtraPivotGrid
 
     public enum PivotSortOrder { Ascending, Descending }
 
-    public enum PivotGridHitTest { None, Cell, Value, HeadersArea }
+    public enum PivotGridHitTest { None, Cell }
 
     public class PivotGridFieldFilterValues
     {
@@ -60,10 +60,7 @@ namespace DevExpress.XtraPivotGrid
 
     public class PivotGridFieldSortCondition
     {
-        public PivotGridFieldSortCondition(PivotGridField field, object value) { Field = field; Value = value; }
-
-        public PivotGridField Field { get; }
-        public object Value { get; }
+        public PivotGridFieldSortCondition(PivotGridField field, object value) { }
     }
 
     public class PivotGridFieldSortBySummaryInfo
@@ -108,10 +105,8 @@ namespace DevExpress.XtraPivotGrid
 
     public class PivotGridOptionsView
     {
-        public bool ShowTotals { get; private set; } = true;
-
-        public void ShowAllTotals() => ShowTotals = true;
-        public void HideAllTotals() => ShowTotals = false;
+        public void ShowAllTotals() { }
+        public void HideAllTotals() { }
     }
 
     public class PivotGridOptionsCustomization

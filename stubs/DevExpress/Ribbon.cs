@@ -34,9 +34,8 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonBarManager
     {
-        public RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; }
+        public RibbonBarManager(RibbonControl ribbon) { }
 
-        public RibbonControl Ribbon { get; }
         public DevExpress.XtraBars.ViewInfo.BarSelectionInfo SelectionInfo { get; } = new DevExpress.XtraBars.ViewInfo.BarSelectionInfo();
     }
 }
@@ -82,9 +81,7 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 
     public class RibbonPanelViewInfo
     {
-        public RibbonPanelViewInfo(RibbonViewInfo viewInfo) { ViewInfo = viewInfo; }
-
-        public RibbonViewInfo ViewInfo { get; }
+        public RibbonPanelViewInfo(RibbonViewInfo viewInfo) { }
     }
 }
 

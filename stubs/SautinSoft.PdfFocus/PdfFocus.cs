@@ -43,19 +43,19 @@ namespace SautinSoft
                 return string.Join(Environment.NewLine, doc.GetPages().Select(p => ContentOrderTextExtractor.GetText(p, false)));
         }
 
-        /// <summary>An .xls workbook with one sheet a page; tables stand one under another, numbers as numbers.</summary>
+        /// <summary>An .xls workbook with one sheet; the tables of every page stand one under another, numbers as numbers.</summary>
         public byte[] ToExcel()
         {
             var book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Tables");
+            int r0 = 0;
             using (var doc = PdfDocument.Open(pdf))
             {
                 for (int p = 1; p <= doc.NumberOfPages; p++)
                 {
                     PageArea page = ObjectExtractor.Extract(doc, p);
-                    ISheet sheet = book.CreateSheet("Page " + page.PageNumber);
                     var areas = ExcelOptions.ConvertNonTabularDataToSpreadsheet
                         ? new[] { page } : new SimpleNurminenDetectionAlgorithm().Detect(page).Select(r => page.GetArea(r.BoundingBox)).ToArray();
-                    int r0 = 0;
                     foreach (PageArea area in areas)
                     {
                         foreach (Tabula.Table table in new BasicExtractionAlgorithm().Extract(area))

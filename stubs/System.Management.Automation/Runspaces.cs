@@ -1,7 +1,7 @@
 // Stand-in for System.Management.Automation (Windows PowerShell's hosting API, not on this
 // machine): the members that WELROFEN.zObjects.zUtils calls. A pipeline runs its command, a
 // script file with positional arguments, in pwsh (the PowerShell dotnet tool) and hands back
-// each line that the script writes as one PSObject.
+// each object that the script outputs as one PSObject, holding the object's ToString.
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
@@ -53,9 +53,8 @@ namespace System.Management.Automation.Runspaces
 
     public class CommandParameter
     {
-        public CommandParameter(string name, object value) { Name = name; Value = value; }
+        public CommandParameter(string name, object value) { Value = value; }
 
-        public string Name { get; }
         public object Value { get; }
     }
 
@@ -94,8 +93,9 @@ namespace System.Management.Automation.Runspaces
             var result = new Collection<PSObject>();
             foreach (Command command in Commands)
             {
-                string line = "& " + Quote(command.CommandText) + string.Concat(command.Parameters.Select(p =>
-                    p.Name == null ? " " + Quote(p.Value) : " -" + p.Name + " " + Quote(p.Value)));
+                // Each output object is written as its ToString followed by a NUL, one PSObject each.
+                string line = "& " + Quote(command.CommandText) + string.Concat(command.Parameters.Select(p => " " + Quote(p.Value)))
+                    + " | ForEach-Object { [Console]::Out.Write($_.ToString() + [char]0) }";
                 var start = new ProcessStartInfo(Pwsh(), "-NoProfile -NonInteractive -Command \"$ErrorActionPreference = 'Stop'; " + line.Replace("\"", "\\\"") + "\"")
                 {
                     RedirectStandardOutput = true,
@@ -110,7 +110,8 @@ namespace System.Management.Automation.Runspaces
                     pwsh.WaitForExit();
                     if (pwsh.ExitCode != 0)
                         throw new RuntimeException(errors.Result.Trim());
-                    foreach (string text in output.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).Reverse().SkipWhile(t => t == "").Reverse())
+                    string[] texts = output.Split('\0');
+                    foreach (string text in texts.Take(texts.Length - 1))
                         result.Add(new PSObject(text));
                 }
             }

@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace TidyNet
 {
-    public enum DocType { Omit, Auto, Strict, Loose, User }
+    public enum DocType { Auto, Strict }
 
     public enum MessageLevel { Info, Warning, Error }
 
