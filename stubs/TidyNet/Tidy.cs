@@ -9,13 +9,13 @@ using System.Text.RegularExpressions;
 
 namespace TidyNet
 {
-    public enum DocType { Auto, Strict }
+    public enum DocType { Strict }
 
     public enum MessageLevel { Info, Warning, Error }
 
     public class TidyOptions
     {
-        public DocType DocType { get; set; } = DocType.Auto;
+        public DocType DocType { get; set; }
         public bool Xhtml { get; set; }
         public bool DropEmptyParas { get; set; } = true;
         public bool MakeClean { get; set; }
