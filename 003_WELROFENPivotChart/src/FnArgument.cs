@@ -8,6 +8,7 @@ namespace WELROFEN.PivotChart
     public class FnArgument : Form
     {
         readonly TextBox arguments = new TextBox { Dock = DockStyle.Top };
+        double[] functionArguments = new double[0];
 
         public FnArgument()
         {
@@ -21,12 +22,19 @@ namespace WELROFEN.PivotChart
         }
 
         /// <summary>
-        /// The numbers in the box; setting it shows them.
+        /// The numbers in the box, read once when the dialog closes, so a bad number is reported
+        /// once however often the caller reads them; setting it shows them.
         /// </summary>
         public double[] FunctionArguments
         {
-            get => arguments.Text.ConvertToDoubleArray();
-            set => arguments.Text = value.Dump();
+            get => functionArguments;
+            set => arguments.Text = (functionArguments = value).Dump();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            functionArguments = arguments.Text.ConvertToDoubleArray();
+            base.OnFormClosed(e);
         }
     }
 }
