@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -249,7 +250,7 @@ namespace Tests
             using (var http = Server())
             {
                 var web = new zWebClient();
-                var results = new Dictionary<string, object[]>();
+                var results = new ConcurrentDictionary<string, object[]>();
                 var done = new CountdownEvent(5);
                 web.DownloadStringCompleted += (r, c, e, u) => { results["ds"] = new object[] { r, c, e, u }; done.Signal(); };
                 web.DownloadDataCompleted += (r, c, e, u) => { results["dd"] = new object[] { r, c, e, u }; done.Signal(); };
