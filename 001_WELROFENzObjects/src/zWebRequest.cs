@@ -223,12 +223,7 @@ namespace WELROFEN.zObjects
 
                 using (FileStream fs = new FileStream(localFileName, FileMode.Open, FileAccess.Read))
                 using (Stream strem = request.GetRequestStream())
-                {
-                    byte[] buffer = new byte[zBufferSize];
-                    int bytesRead;
-                    while ((bytesRead = fs.Read(buffer, 0, zBufferSize)) > 0)
-                        strem.Write(buffer, 0, bytesRead);
-                }
+                    fs.CopyTo(strem, zBufferSize);
                 request.GetResponse().Close();
                 obj = null;
             }
