@@ -83,6 +83,7 @@ namespace Tests
             Assert.Contains(code, l => l.Contains("double zInterval"));
             // The wrapper's object comes from zCreate, or from the designer for a control.
             Assert.DoesNotContain(new zGenerate().GenerateCustom("System.Windows.Forms.Label"), l => l.Contains("obj = new"));
+            Assert.Contains(new zGenerate().GenerateCustom("System.Diagnostics.Stopwatch"), l => l.Contains("gen.GetPropertyDescription(\"System.Diagnostics.Stopwatch\", element)"));
             Assert.NotEmpty(new zGenerate().GenerateDesigner("PictureBox"));
             Assert.Empty(new zGenerate().GenerateDesigner("System.Timers.Timer"));
         }

@@ -838,7 +838,7 @@ namespace WELROFEN.zObjects
                 result = result.Replace("$guid1$", Guid.NewGuid().ToString().ToUpper());
                 result = result.Replace("$guid2$", Guid.NewGuid().ToString().ToUpper());
                 result = result.Replace("$guid3$", Guid.NewGuid().ToString().ToUpper());
-                return result.Replace("\r", "").Replace("$safeitemname$", "z" + (this.IsSharpPlot ? "LCChart" : TypeName)).Replace("$safenetname$", TypeName).Split(new char[] { '\n' }).ToList<string>();
+                return result.Replace("\r", "").Replace("$safeitemname$", "z" + (this.IsSharpPlot ? "LCChart" : TypeName)).Replace("$safenetname$", FullTypeName).Split(new char[] { '\n' }).ToList<string>();
             }
         #endregion
 
