@@ -21,6 +21,10 @@ namespace Tests
             Assert.StartsWith("SUCCESS:", result);
             Assert.Contains("127.0.0.1", result);
             Assert.Equal(File.ReadAllBytes("/home/sftptest/hello.txt"), File.ReadAllBytes(local));
+            // A host name serves as an address does, and a failed download leaves the local file as it was.
+            Assert.StartsWith("SUCCESS:", new SFTP().DownloadFile("sftp://localhost:2222", "sftptest", "sftptest", "hello.txt", local));
+            Assert.StartsWith("ERROR:", new SFTP().DownloadFile(Url, "sftptest", "sftptest", "missing.txt", local));
+            Assert.Equal(File.ReadAllBytes("/home/sftptest/hello.txt"), File.ReadAllBytes(local));
             Directory.Delete(Path.GetDirectoryName(dir), true);
         }
 
@@ -33,7 +37,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AUrlWithoutNumericHostAndPortIsRejected()
+        public void AUrlWithoutAPortIsRejected()
         {
             var e = Assert.Throws<ArgumentException>(() => new SFTP().DownloadFile("sftp://localhost", "u", "p", "a", "b"));
             Assert.Equal("Invalid SFTP URL format.", e.Message);

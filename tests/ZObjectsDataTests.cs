@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using WELROFEN.zObjects;
 using Xunit;
@@ -106,6 +107,8 @@ namespace Tests
             Assert.True(d.zContainsValue(2));
             Assert.True(d.zRemove("b"));
             Assert.Throws<ArgumentException>(() => d.zAdd("a", 3));
+            // The host finds the custom methods by the names MainProps lists.
+            Assert.Equal(new[] { "zDoc", "zGet" }, ((string[])((object[])d.MainProps)[1]).Skip(9));
         }
 
         [Fact]
@@ -218,6 +221,7 @@ namespace Tests
         public void ZSQLiteInsertsUpdatesDeletesAndReadsBack()
         {
             var db = new zSQLite();
+            Assert.Equal("", db.database);
             db.CreateDatabase(file);
             Assert.Equal("File <" + file + "> already exists!", Assert.Throws<Exception>(() => db.CreateDatabase(file)).Message);
             db.CreateTable("CREATE TABLE people(name TEXT, age TEXT)");
@@ -226,11 +230,17 @@ namespace Tests
             Assert.True(db.Update("people", new object[,] { { "name", "Sam" }, { "age", 34 } }));
             Assert.True(db.Delete("people", "name = 'Ann'"));
             Assert.Equal(new object[,] { { "Sam" }, { "34" } }, db.GetData("SELECT name, age FROM people"));
-            Assert.Equal(new[] { "people" }, db.tables);
+            // Numbers keep their type in an untyped column; an integer beyond Int32 comes back as a double.
+            db.CreateTable("CREATE TABLE sizes(name, size)");
+            Assert.True(db.Insert("sizes", new object[,] { { "name", "small", "big" }, { "size", 9.5, 3000000000L } }));
+            Assert.Equal(new object[,] { { "big" }, { 3000000000.0 } }, db.GetData("SELECT name, size FROM sizes WHERE size > 10"));
+            Assert.Equal(new[] { "people", "sizes" }, db.tables);
             Assert.Equal("people", db.tabledefs[1, 0]);
             Assert.Equal(file, db.database);
             var boxes = Dialogs.CloseWhile(() => Assert.False(db.Delete("nowhere", "1 = 1")));
             Assert.Contains("no such table", Assert.Single(boxes));
+            db.CloseDatabase();
+            Assert.Equal("", db.database);
             db.DeleteDatabase(file);
             Assert.False(File.Exists(file));
         }

@@ -137,6 +137,10 @@ namespace Tests
             gmail.Send();
             string mail = Assert.Single(LocalMail.WithSubject(subject));
             Assert.Contains("text/html", mail);
+            // Switched back, certificates are checked as usual again.
+            new zWebClient().zBypassCertificate(false);
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
+            new zWebClient().zBypassCertificate(true);
         }
 
         [Fact]
@@ -147,6 +151,7 @@ namespace Tests
             string mail = Assert.Single(LocalMail.WithSubject(subject));
             Assert.Contains("a@rcpt.example", mail);
             Assert.Contains("b@rcpt.example", mail);
+            Assert.Contains("text/html", mail);
             Assert.Throws<Exception>(() => new zGmail().AddOL(42));
         }
     }
@@ -209,6 +214,7 @@ namespace Tests
             string copy = Path.GetTempFileName();
             web.zDownloadFile(Site, dir + "/" + name, copy, "ftptest", "ftptest");
             Assert.Equal("uploaded by zWebRequest", File.ReadAllText(copy));
+            Assert.Throws<WebException>(() => web.zDownloadFile(Site, dir + "/missing.txt", copy, "ftptest", "ftptest"));
             Assert.True(ftp.zDeleteFile(dir + "/" + name));
             Assert.True(ftp.zRemoveDirectory(dir));
         }

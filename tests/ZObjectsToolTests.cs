@@ -86,6 +86,16 @@ namespace Tests
             Assert.Contains(new zGenerate().GenerateCustom("System.Diagnostics.Stopwatch"), l => l.Contains("gen.GetPropertyDescription(\"System.Diagnostics.Stopwatch\", element)"));
             Assert.NotEmpty(new zGenerate().GenerateDesigner("PictureBox"));
             Assert.Empty(new zGenerate().GenerateDesigner("System.Timers.Timer"));
+            // A type with a parameterless constructor gets its obj at once; a static type's wrapper
+            // calls nothing on obj; a converter one way only leaves the value as it is the other way.
+            var gen = new zGenerate();
+            Assert.Empty(Dialogs.CloseWhile(() => code = gen.Generate("System.Diagnostics.Stopwatch")));
+            Assert.Contains(gen.GenerateCustom("System.Diagnostics.Stopwatch"), l => l.Contains("obj = new Stopwatch();"));
+            Dialogs.CloseWhile(() => code = new zGenerate().Generate("System.IO.Path"));
+            Assert.DoesNotContain(code, l => l.Contains("obj."));
+            Assert.Empty(Dialogs.CloseWhile(() => code = new zGenerate().Generate("System.Net.Mail.MailMessage")));
+            Assert.Contains(code, l => l.Contains("set { obj.From = value.ObjectToMailAddress();}"));
+            Assert.DoesNotContain(code, l => l.Contains(".()"));
         }
 
         [Fact]
@@ -131,6 +141,11 @@ namespace Tests
         public void PowerShellCommandAndScriptReturnTheirOutput()
         {
             Assert.Equal("3\rb", utils.zRunPowershellScript("Write-Output (1+2); Write-Output 'b'"));
+            // Output that follows a full pipe of error text still comes back; the error text is shown.
+            string result = null;
+            var boxes = Dialogs.CloseWhile(() => result = utils.zRunPowershellScript("[Console]::Error.Write([string]::new([char]101, 100000)); Write-Output done"));
+            Assert.Equal("done", result);
+            Assert.Single(boxes);
             string dir = Path.Combine(Path.GetTempPath(), "zutils-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
@@ -139,6 +154,19 @@ namespace Tests
             // One line for each object that the script outputs.
             Assert.Equal(Path.Combine(dir, "a.txt") + "\r" + dir + "-x", utils.zRunPowershellScript(new[] { script, "x  " + dir }));
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void TheLatestDotNetVersionFollowsTheReleaseNumber()
+        {
+            // Mono keeps its registry in the folder that MONO_REGISTRY_PATH names: here the test's own.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "zutils-registry-" + Guid.NewGuid().ToString("N")));
+            foreach (var release in new[] { new object[] { 379893, "4.5.2" }, new object[] { 528040, "4.8" } })
+            {
+                using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full"))
+                    key.SetValue("Release", release[0]);
+                Assert.Equal(release[1], utils.zGetLatestDotNetVersion());
+            }
         }
 
         [Fact]

@@ -26,20 +26,21 @@ public class AplFont
     /// <summary>
     /// A new PrivateFontCollection is built on every call.
     /// </summary>
-    private static unsafe PrivateFontCollection LoadAplFont()
+    private static PrivateFontCollection LoadAplFont()
     {
         try
         {
             var pfc = new PrivateFontCollection();
             int fc = 0;
-            fixed (byte* fontBuffer = Resources.APL2000)
-            {
-                pfc.AddMemoryFont((IntPtr)fontBuffer, Resources.APL2000.Length);
-                // The font is also added through GDI, so controls that draw with GDI can find it,
-                // not only GDI+.
-                AddFontMemResourceEx((IntPtr)fontBuffer, Resources.APL2000.Length,
-                    IntPtr.Zero, ref fc);
-            }
+            // The fonts read this memory for as long as they live, so it is never moved or freed.
+            byte[] font = Resources.APL2000;
+            IntPtr fontBuffer = Marshal.AllocCoTaskMem(font.Length);
+            Marshal.Copy(font, 0, fontBuffer, font.Length);
+            pfc.AddMemoryFont(fontBuffer, font.Length);
+            // The font is also added through GDI, so controls that draw with GDI can find it,
+            // not only GDI+.
+            AddFontMemResourceEx(fontBuffer, font.Length,
+                IntPtr.Zero, ref fc);
 
             return pfc;
         }

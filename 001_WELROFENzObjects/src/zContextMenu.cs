@@ -139,8 +139,6 @@ namespace WELROFEN.zObjects
                             string firstItemText = (string)arr2[0];
                             MenuItem firstItem = Converters.ObjectToMenuItem(firstItemText, menuItem_Click);
 
-                            // An array holding only the caption adds no item at all, because the
-                            // add happens inside this loop.
                             for (int j = 1; j < arr2.Length; j++)
                             {
                                 if (arr2[j] is string)
@@ -154,11 +152,8 @@ namespace WELROFEN.zObjects
                                 else if (arr2[j] is Object[])
                                 {
                                 }
-
-                                // Runs once per child element, so the same submenu item is added
-                                // again for each element after the caption.
-                                cm.MenuItems.Add(firstItem);
                             }
+                            cm.MenuItems.Add(firstItem);
                         }
                     }
                 }

@@ -240,7 +240,7 @@ documentation:  an nested vector of strings containing the element documentation
         private string[] CustomMethods()
         {
             // Create an array for your custom (non-.Net) methods
-            string[] myMethods = new string[] { "zDoc" };
+            string[] myMethods = new string[] { "zDoc", "zGet" };
 
             // Sort the list alphabetically
             Array.Sort(myMethods);

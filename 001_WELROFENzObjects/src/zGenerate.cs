@@ -1128,10 +1128,9 @@ namespace WELROFEN.zObjects
 
                 List<string> methNames = new List<string>();
                 XmlDocument xdMethod = LoadXmlDocument(TypeName);
-                HasParameterLessConstructor = false;
-                // ms holds methods only, so IsConstructor is never true here and
-                // HasParameterLessConstructor stays false. That in turn makes GenerateCodeCustom
-                // always emit zCreate and never instantiate obj, as long as this runs first.
+                // ms holds methods only, so the constructor is looked up on the type. A control
+                // gets its obj from the designer part, so GenerateCodeCustom creates none for it.
+                HasParameterLessConstructor = !IsUserControl && type.GetConstructor(Type.EmptyTypes) != null;
                 for (int i = 0; i < ms.Length; i++)
                 {
                     string name = ms[i].ToString();
@@ -1144,9 +1143,9 @@ namespace WELROFEN.zObjects
                     // or parameter types contain "get_" and the like is dropped too, not just
                     // property and event accessors.
                     if (name.Contains("get_") || name.Contains("set_") || name.Contains("add_") || name.Contains("remove_")) continue;
-                    // For static classes GetHashCode and ToString have no instance to call, so
-                    // they are skipped.
-                    if ((ms[i].Name == "GetHashCode" || ms[i].Name == "ToString") && isStaticType) continue;
+                    // For static classes the instance methods inherited from Object have no
+                    // instance to call, so they are skipped.
+                    if ((ms[i].Name == "GetHashCode" || ms[i].Name == "ToString" || ms[i].Name == "Equals" || ms[i].Name == "GetType") && isStaticType) continue;
                     
                     bool ignore = false;
                     object[] doNotUse = ms[i].GetCustomAttributes(false);
@@ -1446,8 +1445,7 @@ namespace WELROFEN.zObjects
                             {
                                 // Casts are written before the value and extension converters
                                 // after it. When only one direction has a converter, the other
-                                // direction still gets the empty name written as ".()", which is
-                                // not valid code.
+                                // direction passes the value as it is.
                                 if (pTypeData.CsToAplMethod.Contains("(") || pTypeData.AplToCsMethod.Contains("("))
                                 {
                                     propAPL = propAPL + (ps[i].CanRead ? " get { return " + pTypeData.CsToAplMethod + ctrl + "." + ps[i].Name + ";} " : "");
@@ -1455,8 +1453,8 @@ namespace WELROFEN.zObjects
                                 }
                                 else
                                 {
-                                    propAPL = propAPL + (ps[i].CanRead ? " get { return " + ctrl + "." + ps[i].Name + "." + pTypeData.CsToAplMethod + "();} " : "");
-                                    propAPL = propAPL + (ps[i].CanWrite ? " set { " + ctrl + "." + ps[i].Name + " = value." + pTypeData.AplToCsMethod + "();} " : "");
+                                    propAPL = propAPL + (ps[i].CanRead ? " get { return " + ctrl + "." + ps[i].Name + (pTypeData.CsToAplMethod != "" ? "." + pTypeData.CsToAplMethod + "()" : "") + ";} " : "");
+                                    propAPL = propAPL + (ps[i].CanWrite ? " set { " + ctrl + "." + ps[i].Name + " = value" + (pTypeData.AplToCsMethod != "" ? "." + pTypeData.AplToCsMethod + "()" : "") + ";} " : "");
                                 }
                             }
                             else

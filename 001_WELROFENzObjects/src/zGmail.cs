@@ -224,14 +224,8 @@ namespace WELROFEN.zObjects
         }
         public void SendAsync()
         {
-            // Create Recipient Comma Separated List, as SmtpClient's string overload reads it
-            string To="";
-            // Builds ",a@x,b@x", and Substring(1) then drops the leading ",". This overload
-            // carries only sender, recipients, subject and body.
-            foreach (MailAddress to in mail.To)
-                To += "," +  to.Address;
-            To = To.Substring(1);
-            smtp.SendAsync(mail.From.Address, To, mail.Subject, mail.Body, null);
+            // The whole message goes, as Send sends it: HTML body, CC, BCC, attachments, reply-to.
+            smtp.SendAsync(mail, null);
         }
         #region HTML Methods
         public string DefaultCss

@@ -38,8 +38,8 @@ namespace WELROFEN.zObjects
         {
             get
             {
-                // Before any open this comes from a connection with no Data Source.
-                return (sqlcon.FileName);
+                // A connection that is not open has no file.
+                return (sqlcon.State == System.Data.ConnectionState.Open ? sqlcon.FileName : "");
             }
         }
 
@@ -289,8 +289,8 @@ namespace WELROFEN.zObjects
                     {
                         cnames += string.Format(" {0},", data[0, j].ToString());
                         vals += string.Format(" @p{0},", j);
-                        // Every value is bound as text, so a Double 33.4 is stored as "33.4".
-                        cmd.Parameters.AddWithValue("@p" + j, data[i, j].ToString());
+                        // Each value is bound with its own type, so a Double 33.4 is stored as a number.
+                        cmd.Parameters.AddWithValue("@p" + j, data[i, j]);
                     }
                     // Drops the trailing comma, e.g. " Name, Age," becomes " Name, Age".
                     cnames = cnames.Substring(0, cnames.Length - 1);
@@ -356,7 +356,7 @@ namespace WELROFEN.zObjects
                     for (int j = 1; j < data.GetLength(1); j++)
                     {
                         t0 += string.Format(" {0} = @p{1},", data[0, j].ToString(), j);
-                        cmd.Parameters.AddWithValue("@p" + j, data[i, j].ToString());
+                        cmd.Parameters.AddWithValue("@p" + j, data[i, j]);
                     }
                     // With a single column t0 is empty here and Substring throws, which is outside
                     // the try.
@@ -364,7 +364,7 @@ namespace WELROFEN.zObjects
                     // Key parameter @p0 does not clash with the set parameters, which start at
                     // @p1.
                     t1 = data[0, 0]?.ToString() + " = @p0";
-                    cmd.Parameters.AddWithValue("@p0", data[i, 0]?.ToString());
+                    cmd.Parameters.AddWithValue("@p0", data[i, 0]);
                     try
                     {
                         cmd.CommandText = string.Format("update {0} set {1} where {2};", tableName, t0, t1);
@@ -386,7 +386,7 @@ namespace WELROFEN.zObjects
 
         /// <summary>
         /// Output is [column, row], e.g. 3 columns by 5 rows gives object[3,5]. Int64 values are
-        /// narrowed to Int32, which throws on values beyond the Int32 range.
+        /// narrowed to Int32, or to Double beyond the Int32 range.
         /// </summary>
         private object[,] ConvertDataTableToObjectMatrix(System.Data.DataTable dt)
         {
@@ -396,7 +396,7 @@ namespace WELROFEN.zObjects
                 System.Data.DataRow row = dt.Rows[i];
                 for (int j = 0; j < dt.Columns.Count; j++)
                     if (row[j] is System.Int64)
-                        t0[j, i] = Convert.ToInt32((Int64)row[j]);
+                        t0[j, i] = (Int64)row[j] >= Int32.MinValue && (Int64)row[j] <= Int32.MaxValue ? (object)Convert.ToInt32((Int64)row[j]) : Convert.ToDouble((Int64)row[j]);
                     else
                         t0[j, i] = row[j];
             }

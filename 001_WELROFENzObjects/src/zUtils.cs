@@ -63,8 +63,8 @@ Example:
 				{
 					// The cast assumes Release is stored as a DWORD.
 					int releaseKey = (int)ndpKey.GetValue("Release");
-					// Only the release numbers listed map to a version. Any other value, lower or
-					// higher, gives "", and zGetDotNetVersion then leaves out its last line.
+					// The release numbers listed map to a version. Any other value maps to the latest
+					// version whose first release number it reaches, or to "" below 4.5.
 					switch (releaseKey)
 					{
 						case 378389:
@@ -90,7 +90,8 @@ Example:
 							return "4.6.2";
 
 						default:
-							return "";
+							return releaseKey >= 533320 ? "4.8.1" : releaseKey >= 528040 ? "4.8" : releaseKey >= 461808 ? "4.7.2" : releaseKey >= 461308 ? "4.7.1" : releaseKey >= 460798 ? "4.7"
+								: releaseKey >= 394802 ? "4.6.2" : releaseKey >= 394254 ? "4.6.1" : releaseKey >= 393295 ? "4.6" : releaseKey >= 379893 ? "4.5.2" : releaseKey >= 378675 ? "4.5.1" : releaseKey >= 378389 ? "4.5" : "";
 					}
 				}
 				else
@@ -295,10 +296,11 @@ Example:
 					var process = new System.Diagnostics.Process();
 					process.StartInfo = start;
 					process.Start();
-					// Standard output is read to the end before standard error. Line feeds are
-					// removed and carriage returns are kept as line breaks.
+					// Standard error is read while standard output is, so that neither pipe fills
+					// up. Line feeds are removed and carriage returns are kept as line breaks.
+					var stdErrRead = process.StandardError.ReadToEndAsync();
 					string stdOut = process.StandardOutput.ReadToEnd().Replace("\n", "");
-					stdErr = process.StandardError.ReadToEnd().Replace("\n", "");
+					stdErr = stdErrRead.Result.Replace("\n", "");
 
 					return stdOut.RemoveLeadingLNs();
 				}

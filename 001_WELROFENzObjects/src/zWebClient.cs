@@ -183,7 +183,7 @@ namespace WELROFEN.zObjects
             "WARNING:  be quite sure to reset things afterwards by calling zBypassCertificate with a 0 argument\r\n")]
         public void zBypassCertificate(bool bypass)
         {
-            System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback((sender, cert, chain, sslPolicyErrors) => { return bypass; });
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = bypass ? new System.Net.Security.RemoteCertificateValidationCallback((sender, cert, chain, sslPolicyErrors) => { return true; }) : null;
         }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "zDoc", Description =

@@ -86,7 +86,7 @@ namespace WELROFEN.zObjects
             "\r\nSyntax: ←'obj'⎕wi'*zCreate'requestUriString\r\n" +
             "Creates a new WebRequest object for the specified Uri\r\n" +
             "requestUriString:  a valid Uri string such as ftp://ftp.files.example\r\n")]
-        public void zCreate(string requestUriString) { obj = (FtpWebRequest)System.Net.WebRequest.Create(requestUriString); }
+        public void zCreate(string requestUriString) { obj = System.Net.WebRequest.Create(requestUriString); }
 
         [System.ComponentModel.DataAnnotations.Display(Name = "zDoc", Description =
             "\r\nSyntax: documentation←'obj'⎕wi'*zDoc'element\r\n" +
@@ -141,6 +141,8 @@ namespace WELROFEN.zObjects
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.ToString());
+                    fs.Close();
+                    throw;
                 }
 
                 fs.Close();
@@ -151,6 +153,7 @@ namespace WELROFEN.zObjects
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                throw;
             }
         }
 
@@ -230,6 +233,7 @@ namespace WELROFEN.zObjects
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                throw;
             }
         }
         //--------------------------

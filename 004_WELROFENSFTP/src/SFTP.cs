@@ -48,7 +48,7 @@ namespace WELROFEN.SFTP
         // A public method that takes individual parameters
         public string DownloadFile(string sftpUrl, string username, string password, string remoteFilePath, string localFilePath)
         {
-            Match match = Regex.Match(sftpUrl, @"sftp://([\d\.]+):(\d+)");
+            Match match = Regex.Match(sftpUrl, @"sftp://([^:/]+):(\d+)");
             if (!match.Success)
             {
                 throw new ArgumentException("Invalid SFTP URL format.");
@@ -83,10 +83,11 @@ namespace WELROFEN.SFTP
                         Directory.CreateDirectory(directory);
                     }
 
-                    using (var file = File.Create(localFilePath))
+                    using (var file = new MemoryStream())
                     {
-                        // Download the file
+                        // Download the file, then write it: a failed download leaves the local file as it was
                         sftpClient.DownloadFile(remoteFilePath, file);
+                        File.WriteAllBytes(localFilePath, file.ToArray());
 
                         // Calculate the length of the longest string
                         int maxLength = Math.Max("Host: ".Length,
