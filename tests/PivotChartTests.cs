@@ -26,6 +26,8 @@ namespace Tests
             Assert.Equal("R‚gl‚", av);
             Assert.Equal("Réglé", av.AV2ANSI(true));
             Assert.Equal("Réglé", "Réglé".ANSI2AV(false));
+            // A character that one pair writes is not rewritten by a later pair.
+            Assert.Equal("ä¬", "„†".AV2ANSI(true));
         }
 
         [Fact]
@@ -35,6 +37,7 @@ namespace Tests
             Assert.Equal("0.5 2", "Percentile (0.5 2)".GetFunctionArguments());
             Assert.Equal("", "Median".GetFunctionArguments());
             Assert.Equal(new[] { 1.0, 2.0 }, " 1  2 ".ConvertToDoubleArray());
+            Assert.Equal("1 0", new[] { true, false }.Dump());
             Assert.Equal(new[] { 1, 0, 2, 4 }, new object[] { new[] { true, false }, 2.5, new[] { 4.0 } }.SelectMany(o => o.ConvertObjToIntVec()));
             Assert.Empty("x".ConvertObjToIntVec());
         }

@@ -22,13 +22,15 @@ namespace Tests
         }
 
         [Fact]
-        public void EditorsLocalizerIsFrenchAndBlankForAnIdItDoesNotName()
+        public void EditorsLocalizerIsFrenchAndFallsBackToTheBaseText()
         {
             Localizer localizer = new FrenchEditorsLocalizer();
             Assert.Equal("French", localizer.Language);
             Assert.Equal("Oui", localizer.GetLocalizedString(StringId.XtraMessageBoxYesButtonText));
             Assert.Equal("Ré-essayer", localizer.GetLocalizedString(StringId.XtraMessageBoxRetryButtonText));
-            Assert.Equal("", localizer.GetLocalizedString((StringId)(-1)));
+            Assert.Equal(new Localizer().GetLocalizedString((StringId)(-1)), localizer.GetLocalizedString((StringId)(-1)));
+            Assert.Equal("<>", localizer.GetLocalizedString(StringId.FilterCriteriaToStringBinaryOperatorNotEqual));
+            Assert.Equal("Fichiers XML (*.xml)|*.xml", localizer.GetLocalizedString(StringId.SaveLayoutDialogFileFilter));
         }
 
         static Bitmap PaintHeader(object tag)
@@ -75,6 +77,8 @@ namespace Tests
             Assert.Equal("R‚gl‚ … c“t‚", av);
             Assert.Equal("Réglé à côté", av.AV2ANSI(true));
             Assert.Equal(av, av.AV2ANSI(false));
+            // A character that one swap writes is not swapped again by a later entry.
+            Assert.Equal("ä¬", "„†".AV2ANSI(true));
             Assert.Equal("Save", "Save (Ctrl+S)".NormalizeCaption());
             Assert.Equal("Open (recent)", "Open (recent) (Ctrl+O)".NormalizeCaption());
             Assert.Equal("Save CtrlS", "Save (Ctrl+S)".NormalizeName());

@@ -24,6 +24,18 @@ namespace Tests
             Assert.Equal(";", csv.GetInputSeparator(file));
             Assert.Equal(3, csv.GetNbRecords(file));
             Assert.Equal(new FileInfo(file).Length, csv.FileSize(file));
+            // Decimal points and quotes are not taken for the separator.
+            File.WriteAllText(file, "1.2;\"ab\"\n3.4;\"cd\"\n");
+            Assert.Equal(new object[] { ";", 2 }, csv.GetInfo(file));
+            // Many short lines, and a file of 2 GB or more, are sampled as any other.
+            File.WriteAllText(file, string.Concat(Enumerable.Repeat(";\n", 30000)));
+            Assert.Equal(new object[] { ";", 2 }, csv.GetInfo(file));
+            using (var stream = new FileStream(file, FileMode.Create))
+            {
+                stream.Write(new byte[] { (byte)'a', (byte)';', (byte)'b', 10, (byte)'c', (byte)';', (byte)'d', 10 }, 0, 8);
+                stream.SetLength(3L << 30);
+            }
+            Assert.Equal(new object[] { ";", 2 }, csv.GetInfo(file));
         }
 
         [Fact]
@@ -49,6 +61,9 @@ namespace Tests
             Assert.Same(result, Assert.Single(transfers));
             Assert.Equal(3, Assert.Single(progress)[0]);
             Assert.EndsWith("Nice\n", File.ReadAllText(file));
+            // A file of one column has no separator: each line is its one field.
+            File.WriteAllText(file, "12\n345\n");
+            Assert.Equal(new object[,] { { 12.0, 345.0 } }, csv.CSVToMatrix(file));
         }
     }
 

@@ -17,7 +17,7 @@ namespace WELROFEN.TLL
                 // The "?" is always added. An empty querystring leaves a trailing "?" on the url.
                 string _url = url + "?" + querystring;
                 string _data = null;
-                WebClient _wc = new WebClient();
+                using WebClient _wc = new WebClient();
 
                 _data = _wc.DownloadString(_url);
 
@@ -38,7 +38,7 @@ namespace WELROFEN.TLL
             try
             {
                 string _url = url + "?" + querystring;
-                WebClient _wc = new WebClient();
+                using WebClient _wc = new WebClient();
 
                 _wc.DownloadFile(_url, localpath);
 

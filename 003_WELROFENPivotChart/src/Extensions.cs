@@ -27,13 +27,15 @@ namespace WELROFEN.PivotChart
                 // length mismatch throws inside the loop.
                 string source = "\x0010\x0012\x0014\x0015\x0081‚ƒ„…†‡ˆ‰Š‹ŒŽ\x0090“”™š¡¢£¤¥ª¬ÀÁÂÃŽÅÆÈ\x0090ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä";
                 string str2 = "åìùòüéâäà¬çêëèïîÄÉôöÖÜíóúñÑõýÀÁÂÃÄÅÆÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
-                // Replacements run one after another over the whole string, so a character
-                // produced by an earlier pair can be replaced again by a later pair if it also
-                // appears further on in source.
-                for (int i = 0; i < source.Length; i++)
+                // Each character is looked up once, so a character produced by one pair is not
+                // replaced again by a later pair.
+                char[] chars = aplString.ToCharArray();
+                for (int i = 0; i < chars.Length; i++)
                 {
-                    aplString = aplString.Replace(source[i], str2[i]);
+                    int k = source.IndexOf(chars[i]);
+                    if (k >= 0) chars[i] = str2[k];
                 }
+                aplString = new string(chars);
             }
             return aplString;
         }
@@ -980,7 +982,7 @@ namespace WELROFEN.PivotChart
             {
                 // Each loop builds a new string, so the cost grows with the square of the array
                 // length.
-                str = str + " " + ((data[i] != false) ? (0) : (1)).ToString();
+                str = str + " " + ((data[i] != false) ? (1) : (0)).ToString();
             }
             return str.Trim();
         }

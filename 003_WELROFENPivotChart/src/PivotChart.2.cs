@@ -492,8 +492,8 @@ namespace WELROFEN.PivotChart
                     pivotField.Area = "data";
                     pivotField.SummaryType = summaryTypes[i];
                     pivotField.SummaryDisplayType = summaryDisplayTypes[i];
-                    pivotField.FormatString = formatStrings[i];
-                    pivotField.PctFormatString = pctFormatStrings[i];
+                    pivotField.FormatString = formatStrings[i].AV2ANSI(true);
+                    pivotField.PctFormatString = pctFormatStrings[i].AV2ANSI(true);
                     SetArea(pivotField, i);
                     SetSummaryType(pivotField);
                     SetSummaryDisplayType(pivotField);

@@ -566,8 +566,9 @@ namespace WELROFEN.PivotChart
             TInfo.Show(this, "Starting Excel... Please Wait...", Color.FromArgb(192, 255, 192), Color.Black, false, 1, 0);
             string excelFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "pivotChart.xlsx");
             // The previous export at the same path is deleted first, so the workbook always holds
-            // the current grid.
-            if (File.Exists(excelFile)) File.Delete(excelFile);
+            // the current grid. While Excel still has it open it cannot be deleted: that is told.
+            try { if (File.Exists(excelFile)) File.Delete(excelFile); }
+            catch (IOException ex) { TInfo.Hide(); Cursor = Cursors.Default; MessageBox.Show(ex.MessageEx()); return; }
             pivotGridControl1.ExportToXlsx(excelFile);
             var excel = new TExcel(); 
             excel.Open(excelFile, false);
@@ -584,8 +585,8 @@ namespace WELROFEN.PivotChart
             // suffix removed and the rest lowercased.
             string displayType = ((ToolStripMenuItem)sender).Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
             PivotGridField field = GetSelectedField();
-            // GetSelectedField is dereferenced without a null check here, unlike in
-            // mSummaryType_Click.
+            if (field == null)
+                return;
             SetSummaryDisplayType(field.FieldName, displayType);
         }
 
@@ -593,6 +594,8 @@ namespace WELROFEN.PivotChart
         {
             string summaryType = ((ToolStripMenuItem)sender).Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
             PivotGridField field = GetSelectedField();
+            if (field == null)
+                return;
             SetSummaryType(field.FieldName, summaryType);
         }
 
@@ -646,6 +649,8 @@ namespace WELROFEN.PivotChart
             // accept the same display-type names.
             string displayType = ((ToolStripMenuItem)sender).Name.Replace("mSDT", "").Trim().ToLower();
             PivotGridField field = GetSelectedField();
+            if (field == null)
+                return;
             SetSummaryDisplayType(field.FieldName, displayType);
         }
 
@@ -693,6 +698,8 @@ namespace WELROFEN.PivotChart
                     break;
             }
             PivotGridField field = GetSelectedField();
+            if (field == null)
+                return;
             SetDecimals(field.FieldName, digits);
         }
 

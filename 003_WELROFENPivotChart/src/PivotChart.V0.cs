@@ -281,8 +281,8 @@ namespace WELROFEN.PivotChart
                 try
                 {
                     // The chart is hidden while the view and labels are rebuilt and shown again at
-                    // the end of the try block. If an exception is caught, that final line never
-                    // runs and the chart stays hidden.
+                    // the end of the try block, or after an ArgumentException. After any other
+                    // exception it stays hidden.
                     chartControl1.Visible = false;
 
                     // It is cleared so that the tooltip update after the switch only happens when
@@ -479,16 +479,17 @@ namespace WELROFEN.PivotChart
                     {
                         legend.AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
                         legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        // Scale is applied to the control's current size, so each 3D selection
-                        // doubles the width and height again; choosing a 3D type twice grows the
-                        // control to four times its size.
-                        chartControl1.Scale(new SizeF(2, 2));
+                        // Scale is applied to the control's current size, so it is scaled by what
+                        // brings it from its present scale to twice its size.
+                        chartControl1.Scale(new SizeF(2 / chartScale, 2 / chartScale));
+                        chartScale = 2;
                     }
                     else
                     {
                         legend.AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
                         legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        chartControl1.Scale(new SizeF(1, 1));
+                        chartControl1.Scale(new SizeF(1 / chartScale, 1 / chartScale));
+                        chartScale = 1;
                     }
                     // This overrides the per-type flag from the switch, so the tooltip and label
                     // visibility that follow depend only on pivotChartLayout.IsShowLabels.
@@ -525,6 +526,8 @@ namespace WELROFEN.PivotChart
                 catch (ArgumentException   ex)
                 {
                     string msg = ex.Message;
+                    MessageBox.Show(msg);
+                    chartControl1.Visible = true;
                 }
                 catch (Exception ex)
                 {

@@ -54,6 +54,7 @@ namespace WELROFEN.PivotChart
         private string chartLegendHPosition;
         private string chartLegendVPosition;
         private int chartMarkerSize;
+        private float chartScale = 1;
         private string markerType;
         private string overlappingMode;
 
@@ -727,7 +728,7 @@ namespace WELROFEN.PivotChart
                     }
                     else if (cs.View is DevExpress.XtraCharts.LineSeriesView)
                     {
-                        ((DevExpress.XtraCharts.LineSeriesView)cs.View).PointMarkerOptions.Size = value;
+                        ((DevExpress.XtraCharts.LineSeriesView)cs.View).LineMarkerOptions.Size = value;
                     }
                     else if (cs.View is DevExpress.XtraCharts.RadarAreaSeriesView)
                     {

@@ -28,11 +28,15 @@ namespace WELROFEN.Objects.RibbonDX
                 // and order when entries are added.
                 string av_ansi = "\x10\x12\x14\x15€\x81‚ƒ„…†‡ˆ‰Š‹ŒŽ\x90“”–™š\xA0¡¢£¤¥ª¬ÀÁÂÃŽÅÆ€È\x90ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä";
                 string ansi_ansi = "åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
-                // Replacements run one after another over the whole string, so a character
-                // produced by an earlier swap can be swapped again by a later entry if it also
-                // appears in av_ansi. The order of the table therefore matters.
-                for (int i = 0; i < av_ansi.Length; i++)
-                    aplString = aplString.Replace(av_ansi[i], ansi_ansi[i]);
+                // Each character is looked up once, so a character produced by one swap is not
+                // swapped again by a later entry. A character listed twice takes its first entry.
+                char[] chars = aplString.ToCharArray();
+                for (int i = 0; i < chars.Length; i++)
+                {
+                    int k = av_ansi.IndexOf(chars[i]);
+                    if (k >= 0) chars[i] = ansi_ansi[k];
+                }
+                aplString = new string(chars);
             }
             return aplString;
         }

@@ -27,8 +27,8 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Returns the French text for one editor string id. Every listed id maps to exactly one
         /// literal, so the result is the same on every call. An id not listed, including any added
-        /// to StringId later, falls through to the default case. That case returns an empty string
-        /// rather than the base class's wording, so such a caption or message shows up blank.
+        /// to StringId later, falls through to the default case. That case returns the base class's
+        /// wording.
         /// </summary>
         public override string GetLocalizedString(StringId id)
         {
@@ -137,11 +137,11 @@ namespace WELROFEN.Objects.RibbonDX
                 case StringId.FilterClauseIsNotNull:
                     return "N'est pas 'nul'";
                 case StringId.FilterClauseIsNotNullOrEmpty:
-                    return "N'est pas 'nul'";
+                    return "N'est pas 'nul' ou vide";
                 case StringId.FilterClauseIsNull:
                     return "Est 'nul'";
                 case StringId.FilterClauseIsNullOrEmpty:
-                    return "Est 'nul'";
+                    return "Est 'nul' ou vide";
                 case StringId.FilterClauseLess:
                     return "Est plus petit que";
                 case StringId.FilterClauseLessOrEqual:
@@ -192,10 +192,8 @@ namespace WELROFEN.Objects.RibbonDX
                     return "%";
                 case StringId.FilterCriteriaToStringBinaryOperatorMultiply:
                     return "*";
-                // The not-equal operator maps to an empty string, so it contributes no visible
-                // symbol wherever this text is used.
                 case StringId.FilterCriteriaToStringBinaryOperatorNotEqual:
-                    return "";
+                    return "<>";
                 case StringId.FilterCriteriaToStringBinaryOperatorPlus:
                     return "+";
                 case StringId.FilterCriteriaToStringFunctionAbs:
@@ -307,7 +305,7 @@ namespace WELROFEN.Objects.RibbonDX
                 case StringId.FilterCriteriaToStringFunctionLog10:
                     return "Log10";
                 case StringId.FilterCriteriaToStringFunctionLower:
-                    return "Moins que";
+                    return "Minuscules";
                 // These texts include literal double quotes, which the escaped \" produces. They
                 // therefore appear on screen with the quote marks, for example "Max" including the
                 // quotes, unlike neighbouring entries.
@@ -441,17 +439,15 @@ namespace WELROFEN.Objects.RibbonDX
                     return "\"Impression en cours\"";
                 // A file dialog filter is a sequence of description|pattern pairs separated by
                 // '|'. This one gives two pairs: XML files (*.xml) and all files (*.*). The pipes
-                // must stay balanced, or the dialog rejects the filter. The surrounding quotes and
-                // the trailing period are part of the returned string.
+                // must stay balanced, or the dialog rejects the filter.
                 case StringId.RestoreLayoutDialogFileFilter:
-                    return "\"Fichiers XML (*.xml)|*.xml|Tous les fichiers|*.*\".";
+                    return "Fichiers XML (*.xml)|*.xml|Tous les fichiers|*.*";
                 case StringId.RestoreLayoutDialogTitle:
                     return "\"Restaurer la mise en page\"";
                 // Unlike the restore filter, this one holds a single description|pattern pair, so
-                // saving offers only XML files. The same rule applies: the quotes and the period
-                // are part of the string.
+                // saving offers only XML files.
                 case StringId.SaveLayoutDialogFileFilter:
-                    return "\"Fichiers XML (*.xml)|*.xml\".";
+                    return "Fichiers XML (*.xml)|*.xml";
                 case StringId.SaveLayoutDialogTitle:
                     return "\"Sauvegarder la mise en page\".";
                 case StringId.Secs:
@@ -497,10 +493,9 @@ namespace WELROFEN.Objects.RibbonDX
                     return "Ré-essayer";
                 case StringId.XtraMessageBoxYesButtonText:
                     return "Oui";
-                // Any id without its own case returns an empty string, never null. Callers
-                // therefore always get text they can use, even when it is blank.
+                // Any id without its own case returns the base localizer's text.
                 default:
-                    return "";
+                    return base.GetLocalizedString(id);
             }
         }
     }

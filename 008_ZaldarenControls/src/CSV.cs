@@ -127,8 +127,8 @@ namespace Zaldaren.Controls
             return Convert.ToDouble(new System.IO.FileInfo(file).Length);
         }
         /// <summary>
-        /// Returns { separator, field count }, or { "", 0 } when no character occurs equally often
-        /// on every sample line. E.g. "1;2\n3;4\n": each digit is missing from one line, ';' occurs
+        /// Returns { separator, field count }, or { "", 0 } when no character other than a decimal
+        /// point or a quote occurs equally often on every sample line. E.g. "1;2\n3;4\n": each digit is missing from one line, ';' occurs
         /// once on both, giving { ";", 2 }.
         /// </summary>
         public object[] GetInfo(string inputFileName)
@@ -136,9 +136,7 @@ namespace Zaldaren.Controls
             object[] rslt = { "", 0 };//separator, #fields
             //Reading the sample
             int sampleLen = 40 * 1024; //40 KB
-            // Convert.ToInt32 runs before Math.Min, so a file of 2 GB or more throws
-            // OverflowException here.
-            sampleLen = Math.Min(sampleLen, Convert.ToInt32(this.FileSize(inputFileName)));
+            sampleLen = (int)Math.Min(sampleLen, this.FileSize(inputFileName));
             GC.Collect();
 
             using (FileStream stm = new FileStream(inputFileName, FileMode.Open, FileAccess.Read))
@@ -154,9 +152,10 @@ namespace Zaldaren.Controls
                     int p = str1.LastIndexOf("\n");
                     string smpl = str1.Substring(0, p);
                     string[] vecStr = smpl.Split(new char[] { '\n' });
-                    // Each sample line costs 65,535 ints, about 256 KB, so 1,000 short lines need
-                    // about 256 MB.
-                    int[,] counts = new int[vecStr.Length, Char.MaxValue];
+                    // Only the characters of the first line can occur on every line: they are
+                    // counted, in the order of their codes.
+                    string chars = new string(vecStr[0].Distinct().OrderBy(c => c).ToArray());
+                    int[,] counts = new int[vecStr.Length, chars.Length];
                     int i;
                     for (i = 0; i < vecStr.Length; i++)
                     {
@@ -164,15 +163,18 @@ namespace Zaldaren.Controls
 
                         for (int j = 0; j < cLoc.Length; j++)
                         {
-                            char c = cLoc[j];
+                            int c = chars.IndexOf(cLoc[j]);
 
-                            counts[i, c]++;
+                            if (c >= 0) counts[i, c]++;
                         }
                     }
                     int currMax = 0;
                     //determining separator & #fields
                     for (int fieldLen = 0; fieldLen < counts.GetLength(1); fieldLen++)
                     {
+                        // A decimal point or a quote belongs to the fields, not between them.
+                        if (chars[fieldLen] == '.' || chars[fieldLen] == '"')
+                            continue;
                         for (int rowLen = 0; rowLen < counts.GetLength(0); rowLen++)
                         {
                             // A character missing from any line cannot be the separator.
@@ -185,7 +187,7 @@ namespace Zaldaren.Controls
                                 break;
                             else if (rowLen == counts.GetLength(0) - 1)
                             {
-                                rslt[0] = "" + (char)fieldLen;
+                                rslt[0] = "" + chars[fieldLen];
                                 // n separators per line means n + 1 fields.
                                 rslt[1] = currMax + 1;
                                 return rslt;
@@ -238,9 +240,10 @@ namespace Zaldaren.Controls
 
             //source file specifications 
             string sep = GetInputSeparator(inputFileName);
-            // A second sampling pass. With no separator found, nbFields is 0 and the division
-            // below throws DivideByZeroException.
-            int nbFields = (int)GetInfo(inputFileName)[1];
+            // A second sampling pass. With no separator found, each line is one field, split at
+            // the line end, which no line holds.
+            if (sep == "") sep = "\n";
+            int nbFields = Math.Max(1, (int)GetInfo(inputFileName)[1]);
             int nbRecords = GetNbRecords(inputFileName);
             string outputFileFolder = Path.GetDirectoryName(inputFileName);
             long fileSize = Convert.ToInt64(FileSize(inputFileName));
@@ -274,11 +277,12 @@ namespace Zaldaren.Controls
                 //just checking if the last char in the file is an end of line char
 
                 fs.Seek(fileSize - 1, SeekOrigin.Begin);
-                // Also accepts LF as the second-last byte, as in a UTF-16LE newline (0A 00). A
-                // file under 2 bytes makes the Seek to a negative position throw IOException.
-                lastCharIsAnEOL = fs.ReadByte() == 10;
+                // Also accepts LF as the second-last byte before a 0, as in a UTF-16LE newline
+                // (0A 00). A file under 2 bytes makes the Seek to a negative position throw IOException.
+                int lastByte = fs.ReadByte();
+                lastCharIsAnEOL = lastByte == 10;
                 fs.Seek(fileSize - 2, SeekOrigin.Begin);
-                lastCharIsAnEOL = lastCharIsAnEOL || fs.ReadByte() == 10;
+                lastCharIsAnEOL = lastCharIsAnEOL || (lastByte == 0 && fs.ReadByte() == 10);
             }
 
             //if the last character is an end of line character, we do nothing. Otherwise, we add an end of line character
