@@ -128,8 +128,8 @@ namespace Zaldaren.Controls
         }
         /// <summary>
         /// Returns { separator, field count }, or { "", 0 } when no character other than a decimal
-        /// point or a quote occurs equally often on every sample line. E.g. "1;2\n3;4\n": each digit is missing from one line, ';' occurs
-        /// once on both, giving { ";", 2 }.
+        /// point or a quote occurs equally often on every sample line. E.g. "1;2\n3;4\n": each
+        /// digit is missing from one line, ';' occurs once on both, giving { ";", 2 }.
         /// </summary>
         public object[] GetInfo(string inputFileName)
         {
@@ -278,7 +278,8 @@ namespace Zaldaren.Controls
 
                 fs.Seek(fileSize - 1, SeekOrigin.Begin);
                 // Also accepts LF as the second-last byte before a 0, as in a UTF-16LE newline
-                // (0A 00). A file under 2 bytes makes the Seek to a negative position throw IOException.
+                // (0A 00). A file under 2 bytes makes the Seek to a negative position throw
+                // IOException.
                 int lastByte = fs.ReadByte();
                 lastCharIsAnEOL = lastByte == 10;
                 fs.Seek(fileSize - 2, SeekOrigin.Begin);
