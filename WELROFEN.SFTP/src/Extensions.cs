@@ -75,7 +75,7 @@ namespace WELROFEN.SFTP
             int[] maxWidth = new int[numCols];
 
             // Determine the width per space character.
-            double nominalSpace = (double)TextRenderer.MeasureText(new string(' ', 100), Control.DefaultFont).Width / 100d;
+            double nominalSpace = TextRenderer.MeasureText(new string(' ', 100), Control.DefaultFont).Width / 100d;
 
             // get the max width per column
             for (int c = 0; c < numCols; c++)
@@ -93,7 +93,7 @@ namespace WELROFEN.SFTP
             for (int r = 0; r < numRows; r++)
             {
                 for (int c = 0; c < numCols; c++)
-                    spaces[r, c] = Convert.ToInt32((double)(maxWidth[c] - length[r, c]) / nominalSpace);
+                    spaces[r, c] = Convert.ToInt32((maxWidth[c] - length[r, c]) / nominalSpace);
             }
 
             for (int r = 0; r < numRows; r++)
