@@ -262,7 +262,7 @@ namespace AlbeTix.Nfe {
 				// Now append the rest of the original data we cut off above
 				tmp = NfeRead(filePath, charOffset + data.Length, Int64.MaxValue - (charOffset + data.Length + 1));
 				NfeAppend(tmp, tmpPath);
-				// and paste everything back to its original localtion, overwriting the original file!
+				// and paste everything back to its original location, overwriting the original file!
 				string templateTmpPath = Path.GetTempFileName();
 				// Replace moves the temp file over the original and leaves the old content in
 				// templateTmpPath, so both temp paths are deleted after.
