@@ -1,4 +1,3 @@
-using WELROFEN.TLL;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

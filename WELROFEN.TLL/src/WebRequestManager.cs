@@ -16,12 +16,9 @@ namespace WELROFEN.TLL
             {
                 // The "?" is always added. An empty querystring leaves a trailing "?" on the url.
                 string _url = url + "?" + querystring;
-                string _data = null;
                 using WebClient _wc = new WebClient();
 
-                _data = _wc.DownloadString(_url);
-
-                return _data;
+                return _wc.DownloadString(_url);
             }
             catch (System.Exception ex)
             {
