@@ -21,7 +21,6 @@ namespace WELROFEN.Objects.RibbonDX
         /// </summary>
         public override string GetLocalizedString(BarString id)
         {
-            string ret = "";
             switch (id)
             {
                 case BarString.AddOrRemove:
@@ -262,8 +261,7 @@ namespace WELROFEN.Objects.RibbonDX
 
 
                 default:
-                    ret = base.GetLocalizedString(id);
-                    return ret;
+                    return base.GetLocalizedString(id);
             }
         }
 

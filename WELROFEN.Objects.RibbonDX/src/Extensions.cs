@@ -83,7 +83,7 @@ namespace WELROFEN.Objects.RibbonDX
                 ch = str[j];
                 // The switch matches on the UTF-16 code unit, so only characters in the basic
                 // plane are handled; any value not listed is kept as it is.
-                int val = (int)ch;
+                int val = ch;
 
                 // chrTbl collects the decimal codes separated by spaces but is not part of the
                 // result.

@@ -62,19 +62,19 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Function to convert Border (from APL string) to local value
         /// </summary>
-        /// <param name="anchor">this</param>
+        /// <param name="borderStyle">this</param>
         /// <returns></returns>
-        public static BorderStyle ConvertBorderStyle(string anchor)
+        public static BorderStyle ConvertBorderStyle(string borderStyle)
         {
             // Matching ignores case and surrounding spaces; any unrecognised text maps to None.
-            anchor = anchor.Trim().ToLower();
-            BorderStyle ancLoc = BorderStyle.None;
-            if (anchor == "fixed3d") ancLoc = BorderStyle.Fixed3D;
-            if (anchor == "fixedsingle") ancLoc = BorderStyle.FixedSingle;
-            return ancLoc;
+            borderStyle = borderStyle.Trim().ToLower();
+            BorderStyle bordLoc = BorderStyle.None;
+            if (borderStyle == "fixed3d") bordLoc = BorderStyle.Fixed3D;
+            if (borderStyle == "fixedsingle") bordLoc = BorderStyle.FixedSingle;
+            return bordLoc;
         }
         /// <summary>
-        /// Function used to conver from local char to APL value
+        /// Function used to convert from local char to APL value
         /// </summary>
         /// <remarks>
         /// INT in APL is a char
@@ -120,16 +120,16 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Function to convert CharacterCasing (fromAPL string) to local value
         /// </summary>
-        /// <param name="anchor">this</param>
+        /// <param name="characterCasing">this</param>
         /// <returns></returns>
-        public static CharacterCasing ConvertCharacterCasing(string anchor)
+        public static CharacterCasing ConvertCharacterCasing(string characterCasing)
         {
-            anchor = anchor.Trim().ToLower();
+            characterCasing = characterCasing.Trim().ToLower();
             // Anything other than "upper" or "lower" gives Normal.
-            CharacterCasing ancLoc = CharacterCasing.Normal;
-            if (anchor == "upper") ancLoc = CharacterCasing.Upper;
-            if (anchor == "lower") ancLoc = CharacterCasing.Lower;
-            return ancLoc;
+            CharacterCasing casLoc = CharacterCasing.Normal;
+            if (characterCasing == "upper") casLoc = CharacterCasing.Upper;
+            if (characterCasing == "lower") casLoc = CharacterCasing.Lower;
+            return casLoc;
         }
         /// <summary>
         /// Function to convert Horizontal Alignment (from local value) to APL String
@@ -147,16 +147,16 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Function to convert Horizontal Alignment (from APL String) to local value
         /// </summary>
-        /// <param name="anchor">this</param>
+        /// <param name="horizontalAlignment">this</param>
         /// <returns></returns>
-        public static HorizontalAlignment ConvertHorizontalAlignment(string anchor)
+        public static HorizontalAlignment ConvertHorizontalAlignment(string horizontalAlignment)
         {
-            anchor = anchor.Trim().ToLower();
+            horizontalAlignment = horizontalAlignment.Trim().ToLower();
             // Unknown text falls back to Left.
-            HorizontalAlignment ancLoc = HorizontalAlignment.Left;
-            if (anchor == "right") ancLoc = HorizontalAlignment.Right;
-            if (anchor == "center") ancLoc = HorizontalAlignment.Center;
-            return ancLoc;
+            HorizontalAlignment halignLoc = HorizontalAlignment.Left;
+            if (horizontalAlignment == "right") halignLoc = HorizontalAlignment.Right;
+            if (horizontalAlignment == "center") halignLoc = HorizontalAlignment.Center;
+            return halignLoc;
         }
         /// <summary>
         /// Function to convert Padding (from local value) to APL int array
@@ -182,7 +182,7 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Function to convert Point (from local value) to APL int array
         /// </summary>
-        /// <param name="pad">this</param>
+        /// <param name="point">this</param>
         /// <returns></returns>
         public static int[] ConvertPoint(Point point)
         {
@@ -192,7 +192,7 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Function to convert Point (from APL int array) to local value
         /// </summary>
-        /// <param name="pad">this</param>
+        /// <param name="point">this</param>
         /// <returns></returns>
         public static Point ConvertPoint(int[] point)
         {
@@ -239,18 +239,18 @@ namespace WELROFEN.Objects.RibbonDX
         /// <summary>
         /// Function to convert ScrollBars (from APL string) to local value
         /// </summary>
-        /// <param name="anchor">this</param>
+        /// <param name="scrollBars">this</param>
         /// <returns></returns>
-        public static ScrollBars ConvertScrollBars(string anchor)
+        public static ScrollBars ConvertScrollBars(string scrollBars)
         {
-            anchor = anchor.Trim().ToLower();
-            ScrollBars ancLoc = ScrollBars.None;
+            scrollBars = scrollBars.Trim().ToLower();
+            ScrollBars scrollLoc = ScrollBars.None;
             // Only the exact words horizontal, vertical or both are recognised; combinations like
             // "horizontal vertical" give None.
-            if (anchor == "horizontal") ancLoc |= ScrollBars.Horizontal;
-            if (anchor == "vertical") ancLoc |= ScrollBars.Vertical;
-            if (anchor == "both") ancLoc |= ScrollBars.Both;
-            return ancLoc;
+            if (scrollBars == "horizontal") scrollLoc |= ScrollBars.Horizontal;
+            if (scrollBars == "vertical") scrollLoc |= ScrollBars.Vertical;
+            if (scrollBars == "both") scrollLoc |= ScrollBars.Both;
+            return scrollLoc;
         }
         /// <summary>
         /// Function to convert Size (from local value) to APL int array
