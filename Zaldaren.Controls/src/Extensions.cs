@@ -30,7 +30,7 @@ namespace Zaldaren.Controls
             for (int i = 0; i < str.Length; i ++)
             {
                 c = str[i];
-                int u = (int)c;
+                int u = c;
                 t += u.ToString() + " ";
                 switch (u)
                 {

@@ -83,9 +83,7 @@ namespace Zaldaren.Controls
                     sb.Append(PdfTextExtractor.GetTextFromPage(reader, i));
                 }
 
-                var result = sb.ToString();
-
-                return result;
+                return sb.ToString();
             }
             catch (Exception ex)
             {
@@ -124,8 +122,7 @@ namespace Zaldaren.Controls
                 }
                 else textExtractor.LoadDocumentFromFile(srcFileName);
 
-                var ss = textExtractor.GetText();
-                return ss;
+                return textExtractor.GetText();
 
             }
             catch (Exception ex)
@@ -508,9 +505,7 @@ namespace Zaldaren.Controls
 
             if (pdf.PageCount > 0)
             {
-                string resultTxt = pdf.ToText();
-
-                return resultTxt;
+                return pdf.ToText();
             }
             else return new string[0,0];
         }
@@ -534,12 +529,12 @@ namespace Zaldaren.Controls
                 for (int rowCount = extractor.GetRowCount(i), sigcol = 0, row = 0; row < rowCount; row++)
                 {
                     int col = extractor.GetColumnCount(i, row);
-                    string[] collumns = new string[col];
+                    string[] columns = new string[col];
                     for (int c = 0; c < col; c++)
                     {
-                        collumns[c] = extractor.GetCellValue(i, row, c);
+                        columns[c] = extractor.GetCellValue(i, row, c);
                     }
-                    data.Add(collumns);
+                    data.Add(columns);
                     sigcol += col;
                 }
             }

@@ -141,12 +141,12 @@ namespace Zaldaren.Controls
 
             using (FileStream stm = new FileStream(inputFileName, FileMode.Open, FileAccess.Read))
             {
-                using (StreamReader str = new StreamReader(stm))
+                using (StreamReader reader = new StreamReader(stm))
                 {
                     char[] sample = new char[sampleLen];
                     // Read can return fewer characters than requested; only that many are used.
-                    int bytesRead = str.Read(sample, 0, sampleLen);
-                    string str1 = new string(sample).Substring(0, bytesRead).Replace("\r", "");
+                    int charsRead = reader.Read(sample, 0, sampleLen);
+                    string str1 = new string(sample).Substring(0, charsRead).Replace("\r", "");
                     // Text after the last '\n' is dropped as a possibly cut line. A sample with no
                     // '\n' leaves p at -1 and Substring throws.
                     int p = str1.LastIndexOf("\n");
@@ -170,24 +170,24 @@ namespace Zaldaren.Controls
                     }
                     int currMax = 0;
                     //determining separator & #fields
-                    for (int fieldLen = 0; fieldLen < counts.GetLength(1); fieldLen++)
+                    for (int charIndex = 0; charIndex < counts.GetLength(1); charIndex++)
                     {
                         // A decimal point or a quote belongs to the fields, not between them.
-                        if (chars[fieldLen] == '.' || chars[fieldLen] == '"')
+                        if (chars[charIndex] == '.' || chars[charIndex] == '"')
                             continue;
-                        for (int rowLen = 0; rowLen < counts.GetLength(0); rowLen++)
+                        for (int line = 0; line < counts.GetLength(0); line++)
                         {
                             // A character missing from any line cannot be the separator.
-                            if (counts[rowLen, fieldLen] == 0)
+                            if (counts[line, charIndex] == 0)
                                 break;
-                            else if (rowLen == 0)
-                                currMax = counts[0, fieldLen];
+                            else if (line == 0)
+                                currMax = counts[0, charIndex];
                             // The count must equal row 0's count on every line.
-                            if (counts[rowLen, fieldLen] != currMax)
+                            if (counts[line, charIndex] != currMax)
                                 break;
-                            else if (rowLen == counts.GetLength(0) - 1)
+                            else if (line == counts.GetLength(0) - 1)
                             {
-                                rslt[0] = "" + chars[fieldLen];
+                                rslt[0] = "" + chars[charIndex];
                                 // n separators per line means n + 1 fields.
                                 rslt[1] = currMax + 1;
                                 return rslt;
@@ -220,7 +220,7 @@ namespace Zaldaren.Controls
         /// </summary>
         public string GetInputSeparator(string file)
         {
-            return (getInfo != null && getInfo != null && getInfo != new object[] { "", 0 }) ?
+            return (getInfo != null && getInfo != new object[] { "", 0 }) ?
                 (string)getInfo[0] : (string)GetInfo(file)[0];
         }
 
@@ -398,7 +398,7 @@ namespace Zaldaren.Controls
                             this.GetVersion(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            //return only it the content, =displayFinalMessage, is not deliviered 
+            //return only if the content, =displayFinalMessage, is not delivered
             return new string[,] { };
         }
 
