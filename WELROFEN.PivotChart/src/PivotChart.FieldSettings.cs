@@ -210,13 +210,13 @@ namespace WELROFEN.PivotChart
         /// </summary>
         private void SetColumnWidth(PivotField pivotField)
         {
-            if ((int)pivotField.Width == -1)
+            if (pivotField.Width == -1)
             {
                 if (EnableColumnFit)
                     pivotGridControl1.BestFit(pivotField.Field);
             }
             else
-                pivotField.Field.Width = (int)pivotField.Width;
+                pivotField.Field.Width = pivotField.Width;
         }
 
         /// <summary>

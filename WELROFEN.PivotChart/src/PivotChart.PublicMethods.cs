@@ -87,11 +87,11 @@ namespace WELROFEN.PivotChart
                 for (int x = selection.X; x <= xmax; x++)
                 {
                     res += cells.GetCellInfo(x, y).DisplayText;
-                    // Cells are separated by tabs and rows by LineDelimiter, with no trailing
+                    // Cells are separated by CellDelimiter and rows by LineDelimiter, with no trailing
                     // separator, so the text pastes into spreadsheets as a grid.
                     if (x < xmax)
                     {
-                        res += "\t";
+                        res += CellDelimiter;
                     }
                 }
                 if (y < ymax)

@@ -85,7 +85,7 @@ namespace WELROFEN.PivotChart
             for (int i = 0; i < str.Length; i++)
             {
                 c = str[i];
-                int iChar = (int)c;
+                int iChar = c;
                 switch (iChar)
                 {
                     case 253:
@@ -293,7 +293,7 @@ namespace WELROFEN.PivotChart
             for (int i = 0; i < str.Length; i++)
             {
                 c = str[i];
-                int iChar = (int)c;
+                int iChar = c;
                 switch (iChar)
                 {
                     case 175:
