@@ -354,8 +354,7 @@ namespace WELROFEN.Objects.RibbonDX
             // those bytes back as UTF-8 gives the resulting text, and bytes of 0x80 and above do
             // not survive that decode intact.
             byte[] tempBytes = Encoding.GetEncoding("ISO-8859-8").GetBytes(accentedStr);
-            String asciiStr = Encoding.UTF8.GetString(tempBytes);
-            return asciiStr;
+            return Encoding.UTF8.GetString(tempBytes);
         }
     }
 }
