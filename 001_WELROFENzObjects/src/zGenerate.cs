@@ -1,4 +1,3 @@
-using Causeway;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using System.Management;
 
 using MessageBox = System.Windows.Forms.MessageBox;
 
-using WELROFEN.zInterOps;
 using System.Windows.Forms;
 
 namespace WELROFEN.zObjects
@@ -31,17 +30,14 @@ namespace WELROFEN.zObjects
             {
                 this.rpath = rpath;
                 var path = System.Environment.GetEnvironmentVariable("PATH");
-                var rpathup = (rpath);
-
-                var pathUpu = (path);
                 // The match is a substring test after trimming and upper-casing both strings, so
                 // an entry that merely contains rpath also counts as present. Appending happens at
                 // most once per call.
-                if (!pathUpu.Trim().ToUpper().Contains(rpathup.Trim().ToUpper()))
-                    pathUpu = pathUpu + Path.PathSeparator + rpathup;
+                if (!path.Trim().ToUpper().Contains(rpath.Trim().ToUpper()))
+                    path = path + Path.PathSeparator + rpath;
                 // Only this process's environment changes, and it is written back even when
                 // unchanged.
-                System.Environment.SetEnvironmentVariable("PATH", pathUpu);
+                System.Environment.SetEnvironmentVariable("PATH", path);
             }
             catch (Exception ex) { MessageBox.Show(ex.MessageEx()); }
         }

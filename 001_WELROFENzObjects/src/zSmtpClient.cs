@@ -12,8 +12,6 @@ using Microsoft.Win32;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.InteropServices;
 
-using WELROFEN.wsNetUtils;
-using WELROFEN.wsClassLib;
 
 
 namespace WELROFEN.zObjects

@@ -9,8 +9,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Runtime.InteropServices;
 using System.ComponentModel.DataAnnotations;
 
-using WELROFEN.wsNetUtils;
-using WELROFEN.wsClassLib;
 using System.Windows.Forms;
 
 using System.Management;       // MUST add Reference: System.Management
