@@ -387,17 +387,17 @@ namespace WELROFEN.zObjects
                 string qin = Convert.ToChar(2).ToString();                
                 string oe = "œ";
                 // Each character here is paired by position with the character at the same
-                // position in greek_to_symbols. Keep both strings aligned when editing either one.
-                string greek_qes = oe + qin + "\u0010\u0012\u0014\u0015€\u0081‚ƒ„…†‡ˆ‰Š‹ŒŽ\u0090“”–™š\u00A0¡¢£¤¥ª¬ÀÁÂÃŽÅÆ€È\u0090ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä"; 
-                string greek_to_symbols = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
+                // position in ansi_ansi. Keep both strings aligned when editing either one.
+                string av_ansi = oe + qin + "\u0010\u0012\u0014\u0015€\u0081‚ƒ„…†‡ˆ‰Š‹ŒŽ\u0090“”–™š\u00A0¡¢£¤¥ª¬ÀÁÂÃŽÅÆ€È\u0090ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä"; 
+                string ansi_ansi = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
                 // The bound is the shorter of the two strings, so any unpaired tail characters are
                 // ignored.
-                for (int k = 0; k < Math.Min(greek_qes.Length, greek_to_symbols.Length); k++)
+                for (int k = 0; k < Math.Min(av_ansi.Length, ansi_ansi.Length); k++)
                 {
                     // The replacements run one after another over the whole string, so a character
                     // written by an earlier pair can be rewritten again by a later pair.
                     // Reordering the pairs can change the output.
-                    aplString = aplString.Replace(greek_qes[k], greek_to_symbols[k]);
+                    aplString = aplString.Replace(av_ansi[k], ansi_ansi[k]);
                 }
                 // These two replacements run after the table, so they override whatever the table
                 // produced for these characters.
@@ -420,8 +420,8 @@ namespace WELROFEN.zObjects
         }
 
         /// <summary>
-        /// This is the reverse of AV2ANSI: each character of greek_to_symbols is replaced by the
-        /// character at the same position in greek_qes. It runs only when called from APL.
+        /// This is the reverse of AV2ANSI: each character of ansi_ansi is replaced by the
+        /// character at the same position in av_ansi. It runs only when called from APL.
         /// </summary>
         public static string ANSI2AV(this string aplString, bool calledFromAPL)
         {
@@ -429,15 +429,15 @@ namespace WELROFEN.zObjects
             {
                 string qin = Convert.ToChar(2).ToString();
                 string oe = "œ";
-                string greek_qes = oe + qin + "\u0010\u0012\u0014\u0015€\u0081‚ƒ„…†‡ˆ‰Š‹ŒŽ\u0090“”–™š\u00A0¡¢£¤¥ª¬ÀÁÂÃŽÅÆ€È\u0090ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä";
-                string greek_to_symbols = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
-                // The loop walks the full length of greek_to_symbols and indexes greek_qes with
-                // the same position, so greek_qes must be at least as long.
-                for (int j = 0; j < greek_to_symbols.Length; j++)
+                string av_ansi = oe + qin + "\u0010\u0012\u0014\u0015€\u0081‚ƒ„…†‡ˆ‰Š‹ŒŽ\u0090“”–™š\u00A0¡¢£¤¥ª¬ÀÁÂÃŽÅÆ€È\u0090ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä";
+                string ansi_ansi = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
+                // The loop walks the full length of ansi_ansi and indexes av_ansi with
+                // the same position, so av_ansi must be at least as long.
+                for (int j = 0; j < ansi_ansi.Length; j++)
                 {
                     // As in AV2ANSI, the replacements are sequential, so their order affects
                     // characters that appear in more than one pair.
-                    aplString = aplString.Replace(greek_to_symbols[j].ToString(), greek_qes[j].ToString());
+                    aplString = aplString.Replace(ansi_ansi[j].ToString(), av_ansi[j].ToString());
                 }
                 aplString = aplString.Replace("Ç", "€");
                 aplString = aplString.Replace("ú", "£");  // for when RTF is saved 
@@ -679,9 +679,7 @@ namespace WELROFEN.zObjects
 
             // Line feeds are removed from the whole result after mapping. Carriage returns are
             // kept.
-            string new_value = new string(sl.ToArray()).Replace("\n", "");
-
-            return new_value;
+            return new string(sl.ToArray()).Replace("\n", "");
         }
 
         /// <summary>

@@ -171,14 +171,14 @@ namespace WELROFEN.zObjects
                 string[] methodsName = methodNames.Split(',').Concat(CustomMethods().Select(x => x)).ToArray();
                 // eventsNames is empty, so Split yields a single empty string. The events array is
                 // therefore { "" }, not an empty array.
-                string[] evensName = eventsNames.Split(',').Distinct().OrderBy(x => x).ToArray();
+                string[] eventsName = eventsNames.Split(',').Distinct().OrderBy(x => x).ToArray();
                 // One flag per name in propNames, matched by position (24 entries). Adding or
                 // reordering a property name requires the same change here.
                 bool[] propsIsWritable = { true, false, false, true, true, true, true, true, false, true, false, true, true, true, true, false, true, true, true, false, true, true, true, true };
                 bool[] propsIsObject = { true, false, false, false, false, false, false, false, false };
                 bool[] propsIsArray = { };
 
-                return new object[] { propsName, methodsName, evensName, propsIsWritable, propsIsObject, propsIsArray };
+                return new object[] { propsName, methodsName, eventsName, propsIsWritable, propsIsObject, propsIsArray };
 
             }
         }

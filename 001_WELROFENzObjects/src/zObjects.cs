@@ -115,8 +115,7 @@ namespace WELROFEN.zObjects
                 Version v = Assembly.GetExecutingAssembly().GetName().Version;
                 // Minor is padded to two digits, so version 3.5 reads "3.05" and 3.12 reads
                 // "3.12"; Build and Revision are dropped.
-                string v2 = v.Major.ToString() + "." + v.Minor.ToString("D2");
-                return v2;
+                return v.Major.ToString() + "." + v.Minor.ToString("D2");
             }
         }
     }
