@@ -5,7 +5,6 @@ using System.Management.Automation;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
 using System.ComponentModel.DataAnnotations;
-using WELROFEN.zObjects;
 using System.Collections.Generic;
 
 namespace WELROFEN.zObjects

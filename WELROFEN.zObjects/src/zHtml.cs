@@ -1,4 +1,3 @@
-using WELROFEN.zObjects;
 using System;
 using System.Data;
 using System.Windows.Forms;
