@@ -484,7 +484,7 @@ namespace WELROFEN.zObjects
             for (int i = 0; i < str.Length; i++)
             {
                 ch = str[i];
-                int value = (int)ch;
+                int value = ch;
 
 
                 old_value += value + " ";
